@@ -1,0 +1,28 @@
+using UnityEngine;
+
+public class GameDataEventManger : MonoBehaviour
+{
+	public delegate void GameDataChange();
+
+	public static event GameDataEventManger.GameDataChange GmoneyChange;
+
+	private void Start()
+	{
+	}
+
+	private void Update()
+	{
+	}
+
+	public static void DataChange(MenuObjNameConst.eRecord ChangeID)
+	{
+		MenuObjNameConst.eRecord eRecord = ChangeID;
+		if (eRecord == MenuObjNameConst.eRecord.Gmoney)
+		{
+			if (GameDataEventManger.GmoneyChange != null)
+			{
+				GameDataEventManger.GmoneyChange();
+			}
+		}
+	}
+}

@@ -1,0 +1,29 @@
+using UnityEngine;
+
+public struct TTmpSaveEyeVisibleType
+{
+	public bool mBlueLight;
+
+	public bool mBlueWord;
+}
+
+public struct TimeEventType
+{
+	public int mSaveIndex;
+
+	public TimeEventMgr.eMode mMode;
+
+	public TimeEventMgr.NoValue mEvent;
+
+	public TimeEventMgr.OneInt mIntEvent;
+
+	public float mDoEventTimer;
+
+	public float mAddTimer;
+
+	public int mMaxCount;
+
+	public int mNowCount;
+
+	public int mValue;
+}
