@@ -1,6 +1,5 @@
 using UnityEngine;
 
-using Xml.LS;
 using System;
 
 public static class GameData

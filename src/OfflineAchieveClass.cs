@@ -169,11 +169,10 @@ public class OfflineAchieveClass {
 	
 	//給玩家Achieve獎勵
 	private void GivePrize(){
-		GameData.AddData(GameData.eDataType.GM,AchieveRule.AchieveRuleAy[achieveNum].Prize);
+		GameData.AddData(27,AchieveRule.AchieveRuleAy[achieveNum].Prize,false);
         AchieveFinishFun -= GivePrize;
 	}
 	private void saveAchieve(bool mBool){
-		GameData.AddData(GameData.eDataType.GM1);
 		GameData.AchievementBool[achieveNum]=mBool;
 	}
 	private bool getAchieve(){

@@ -1,5 +1,4 @@
 using UnityEngine;
-using boltzman;
 
 
 public class OfflineRookieGuideMgrSc : MonoBehaviour

@@ -691,7 +691,7 @@ public class Slot_FunctionMgr_EZ : MonoBehaviour
                             Application.OpenURL("http://bit.ly/qhQJaU");
                         }
                     }
-                    else if (GSystemData.sDefineKind == eDefineKind.IOSFull)
+                    else if (GSystemData.sDefineKind == eDefineKind.IOS)
                     {
                         Application.OpenURL("http://bit.ly/qGRugK");
                     }

@@ -1,5 +1,3 @@
-public delegate void RunHorsesCallBackType(int Mover_Kind, int StatusNum);
-
 internal enum HorseStatus : byte
 {
 	None = 0,
@@ -8,5 +6,6 @@ internal enum HorseStatus : byte
 	HeartBeat = 3,
 	Dismiss = 4,
 	HeartBigger = 5,
-	HeartSmaller = 6
+	HeartSmaller = 6,
+	Leve = 7
 }

@@ -1,0 +1,60 @@
+// The table of what each scene holds: the objects that the game's code finds by name and takes its scripts from,
+// with the public fields the editor would have set (the scenes themselves are missing art, so their objects are
+// blank: GetComponent adds what is asked for).
+using System;
+using UnityEngine;
+using Object = UnityEngine.Object;
+
+public static class Scenes
+{
+	public static void Build(string scene)
+	{
+		switch (scene)
+		{
+		case "Video":
+			// The resident objects: they keep themselves across scenes.
+			MainSystem main = Add<MainSystem>("ResidentObj");
+			main.mGameCenter = main.gameObject.AddComponent<GameCenterScript>();
+			main.mOfflineAchieve = Add<OfflineAchieve>("OfflineAchieve");
+			Add<OfflineAchieveManger>("OfflineAchieveManger");
+			Add<OfflineAchieveEventListener>("OfflineAchieveEventListener");
+			Add<OfflineAchieveContactGC>("OfflineAchieveContactGC");
+
+			VideoSystem video = Add<VideoSystem>("System");
+			video.oCamera = Prefab("Camera", typeof(Camera), typeof(BaseMusic));
+			video.oVideo = Prefab("MV");
+			Add<Loading_Anim>("Loading_Anim");
+			break;
+		case "Menu":
+			MenuSystem menu = Add<MenuSystem>("System");
+			menu.oPersonalItem = new Object[] { Prefab("PersonalItemTw"), Prefab("PersonalItemGb"), Prefab("PersonalItemEn") };
+			Add<Slot_FunctionMgr_EZ>("Slot_FunctionMgr_EZ");
+			Add<ChangeScene>("ChangeScene");
+			Add<Loading_Anim>("Loading_Anim").Visible = false;
+			break;
+		case "Offline":
+			Add<OfflineSystem>("OfflineSystem").mBasePath = "Machine/Prefab/";
+			Add<GoBackToMenuObject>("GoBackToMenuObject");
+			Add<Loading_Anim>("Loading_Anim");
+			break;
+		}
+	}
+
+	// A scene object with its script: the blank copy of a missing prefab, as the scene holds it.
+	static T Add<T>(string name) where T : Component
+	{
+		GameObject go = (GameObject)Object.Instantiate(Prefab(name));
+		go.name = name;
+		return go.AddComponent<T>();
+	}
+
+	// A prefab the editor points at: missing art, a blank object with the scripts it holds.
+	static GameObject Prefab(string name, params Type[] scripts)
+	{
+		GameObject prefab = (GameObject)Resources.Load(name);
+		foreach (Type t in scripts)
+			if (prefab.GetComponent(t) == null)
+				prefab.gameObject.AddComponent(t);
+		return prefab;
+	}
+}

@@ -1,0 +1,18 @@
+// Stand-in for Unity's engine API: ParticleEmitter. It holds its emission settings and shows no particles.
+using System;
+
+namespace UnityEngine
+{
+	public class ParticleEmitter : Component
+	{
+		internal int mEmitted;
+
+		public bool emit { get; set; }
+
+		public float minEmission { get; set; }
+
+		public float maxEmission { get; set; }
+
+		public void Emit() { mEmitted++; }
+	}
+}
