@@ -30,6 +30,10 @@ public static class Scenes
 			menu.oPersonalItem = new Object[] { Prefab("PersonalItemTw"), Prefab("PersonalItemGb"), Prefab("PersonalItemEn") };
 			Add<Slot_FunctionMgr_EZ>("Slot_FunctionMgr_EZ");
 			Add<ChangeScene>("ChangeScene");
+			MenuPicBox pics = Add<MenuPicBox>("MenuPicBox");
+			pics.mMenuMaterial = new Material[5];
+			for (int i = 0; i < 5; i++)
+				pics.mMenuMaterial[i] = (Material)Resources.Load("menu/MenuMeterial/EzMaterial0" + (i + 1));
 			Add<Loading_Anim>("Loading_Anim").Visible = false;
 			break;
 		case "Offline":

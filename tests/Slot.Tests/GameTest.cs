@@ -1,0 +1,55 @@
+using System;
+using System.IO;
+using UnityEngine;
+using Xunit;
+
+[CollectionDefinition("Game", DisableParallelization = true)]
+public class GameCollection { }
+
+// Starts the game as the player does, with a player data folder of its own; the scripts' errors are kept to be checked.
+[Collection("Game")]
+public abstract class GameTest : IDisposable
+{
+	protected readonly string DataPath = Path.Combine(Path.GetTempPath(), "slot-test-" + Guid.NewGuid().ToString("N"));
+	protected readonly StringWriter Errors = new StringWriter();
+	readonly TextWriter mOldError = Console.Error;
+
+	protected GameTest()
+	{
+		Console.SetError(Errors);
+		Game.Start(DataPath);
+	}
+
+	// Start-up to the main menu.
+	protected void ToMenu()
+	{
+		Game.Wait(3);
+		Assert.Equal("Menu", PlayerLoop.LoadedLevel);
+	}
+
+	// The same player, a new run of the game.
+	protected void Restart()
+	{
+		Game.Start(DataPath);
+	}
+
+	protected void NoScriptErrors()
+	{
+		Assert.Equal("", Errors.ToString());
+	}
+
+	protected static T Live<T>(string name) where T : Component
+	{
+		GameObject go = PlayerLoop.FindLive(name);
+		Assert.NotNull(go);
+		return go.GetComponent<T>();
+	}
+
+	public void Dispose()
+	{
+		Console.SetError(mOldError);
+		PlayerLoop.Reset();
+		if (Directory.Exists(DataPath))
+			Directory.Delete(DataPath, true);
+	}
+}
