@@ -79,7 +79,7 @@ public static class Game
 		}
 		catch (TargetInvocationException e)
 		{
-			Console.WriteLine(e.InnerException);
+			Console.Error.WriteLine("Exception in " + m.DeclaringType.Name + "." + m.Name + " on " + mb.name + ": " + e.InnerException);
 		}
 	}
 

@@ -21,6 +21,7 @@ public static class Scenes
 			Add<OfflineAchieveContactGC>("OfflineAchieveContactGC");
 
 			VideoSystem video = Add<VideoSystem>("System");
+			Add<offlineCollectingBook>("offlineCollectingBook");
 			video.oCamera = Prefab("Camera", typeof(Camera), typeof(BaseMusic));
 			video.oVideo = Prefab("MV");
 			Add<Loading_Anim>("Loading_Anim");
@@ -28,13 +29,25 @@ public static class Scenes
 		case "Menu":
 			MenuSystem menu = Add<MenuSystem>("System");
 			menu.oPersonalItem = new Object[] { Prefab("PersonalItemTw"), Prefab("PersonalItemGb"), Prefab("PersonalItemEn") };
+			Add<MoveScript>("MainBackGroup");
 			Add<Slot_FunctionMgr_EZ>("Slot_FunctionMgr_EZ");
+			Add<RookieGuideMgrSc>("RookieGuideMgr");
 			Add<ChangeScene>("ChangeScene");
 			MenuPicBox pics = Add<MenuPicBox>("MenuPicBox");
 			pics.mMenuMaterial = new Material[5];
 			for (int i = 0; i < 5; i++)
 				pics.mMenuMaterial[i] = (Material)Resources.Load("menu/MenuMeterial/EzMaterial0" + (i + 1));
 			Add<Loading_Anim>("Loading_Anim").Visible = false;
+			menu.oi_information_UIPanelMgr = Add<UIPanelManager>("i_information_UIPanelMgr").gameObject;
+			Add<i_informationMgrSc>("i_informationMgr");
+			menu.oAwardSerialNo_UIPanelMgr = Add<UIPanelManager>(AwardSerialNo_const.GOName.UIPanelMgr_Str).gameObject;
+			Add<AwardSerialNo_MgrSc>("AwardSerialNo_Mgr");
+			// The main page slides in (the editor set its MoveScript to move); the money, free-coin countdown and award cup digits.
+			Add<MoveScript>("Page0Left").move = true;
+			Add<MoveScript>("Page0Right").move = true;
+			Object.Instantiate(Prefab("dc_superslot_index_btn_money")).name = "dc_superslot_index_btn_money";
+			Object.Instantiate(Prefab("MainBackGruopTime")).name = "MainBackGruopTime";
+			Object.Instantiate(Prefab("SlotMenuEZ")).name = "SlotMenuEZ";
 			break;
 		case "Offline":
 			Add<OfflineSystem>("OfflineSystem").mBasePath = "Machine/Prefab/";

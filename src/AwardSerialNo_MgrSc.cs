@@ -134,7 +134,6 @@ public class AwardSerialNo_MgrSc : MonoBehaviour
 	
 	public void Back_P1()
 	{
-		if (!GameData.BtnCanTouch) return;
 		GameData.BtnCanTouch=false;
 		GameData.sGoBackFlag = true;
 		try
@@ -153,7 +152,6 @@ public class AwardSerialNo_MgrSc : MonoBehaviour
 	
 	public void Back_P2()
 	{
-		if (!GameData.BtnCanTouch) return;
 		GameData.BtnCanTouch=false;
 		GameData.sGoBackFlag = true;
 		try
@@ -173,7 +171,6 @@ public class AwardSerialNo_MgrSc : MonoBehaviour
 	
 	public void Back_P3()
 	{
-		if (!GameData.BtnCanTouch) return;
 		GameData.BtnCanTouch=false;
 		GameData.sGoBackFlag = true;
 		try

@@ -9,4 +9,10 @@ public class BaseCamera : MonoBehaviour
 	{
 		DontDestroyOnLoad(gameObject);
 	}
+
+	//Video 建立時設好的移動 (MoveScript) 開始
+	void Start()
+	{
+		GetComponent<MoveScript>().ActionStart();
+	}
 }

@@ -134,6 +134,7 @@ public class LuckObject
 		{
 			mCount[i] = PlayerPrefs.GetInt(cKey + i.ToString(), 0);
 		}
+		CountToGameData();
 	}
 
 	public int getLuckObjectCount(int ID)
@@ -144,11 +145,32 @@ public class LuckObject
 	public void setLuckObjectCount(int ID, int Value)
 	{
 		mCount[ID] = Value;
+		CountToGameData();
+		OfflineAchieveManger.LuckChange((eLuckObject)ID);
 	}
 
 	public void addLuckObjectCount(int ID, int Value)
 	{
 		mCount[ID] += Value;
+		CountToGameData();
+		OfflineAchieveManger.LuckChange((eLuckObject)ID);
+	}
+
+	//獲得幸運物件種類與數量 (GameData InID 22, 23, 成就用) 由各幸運物的數量算出
+	void CountToGameData()
+	{
+		int lType = 0;
+		int lQuantity = 0;
+		for (int i = 0; i < mCount.Length; i++)
+		{
+			if (mCount[i] > 0)
+			{
+				lType++;
+				lQuantity += mCount[i];
+			}
+		}
+		GameData.Obtainstheluckytype = lType;
+		GameData.Obtainstheluckyquantity = lQuantity;
 	}
 
 	public void SaveLuckObjectCountToLocal()

@@ -173,7 +173,7 @@ public class MiniFunctionManager : MonoBehaviour
                 OfflineAchieveManger.DataChange(MenuObjNameConst.eRecord.CumulativeScore);
                 GameObject.Find("list30").transform.FindChild("txt2").GetComponentInChildren<SpriteText>().Text = GameData.CumulativeScore.ToString(); break;
             case 31:
-                GameData.SetData(32, nowVal, true);
+                GameData.SetData(31, nowVal, true);
                 OfflineAchieveManger.DataChange(MenuObjNameConst.eRecord.CumulativeAmountOfGiBo);
                 GameObject.Find("list31").transform.FindChild("txt2").GetComponentInChildren<SpriteText>().Text = GameData.CumulativeAmountOfGiBo.ToString(); break;
             case 32:

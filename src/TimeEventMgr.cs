@@ -23,7 +23,7 @@ public class TimeEventMgr //1000ms 1sec
         //產生新Index
         int BackCount = mEmptyAy.Length;
         System.Array.Resize(ref mEmptyAy, BackCount + mOneAddCount);
-        System.Array.Copy(mEmptyAy, 0, mEmptyAy, BackCount, BackCount);
+        System.Array.Copy(mEmptyAy, 0, mEmptyAy, mOneAddCount, BackCount);
 
         BackCount += mOneAddCount - 1;
         for (int i = 0; i < BackCount; i++)

@@ -20,11 +20,11 @@ public class i_informationMgrSc : MonoBehaviour {
 		
 		Material_Ball=Resources.Load("i_informationRes/i_info_Lang") as Material;
 		
-		MusicSlider.defaultValue=GameData.MusicVolume;
-		MusicSlider.Value=GameData.MusicVolume;
+		MusicSlider.defaultValue=GameData.SoundVolume;
+		MusicSlider.Value=GameData.SoundVolume;
 		
-		SoundEffectSlider.defaultValue=GameData.SoundVolume;
-		SoundEffectSlider.Value=GameData.SoundVolume;
+		SoundEffectSlider.defaultValue=GameData.MusicVolume;
+		SoundEffectSlider.Value=GameData.MusicVolume;
 		
 		mBaseMusic	= GameObject.Find("Camera").GetComponent("BaseMusic") as BaseMusic;
 		
@@ -70,7 +70,6 @@ public class i_informationMgrSc : MonoBehaviour {
 	{
 		
 		
-		if( GameData.BtnCanTouch==false ){return;}
 		GameData.BtnCanTouch=false;
 		GameData.sGoBackFlag=true;
 		try{
@@ -85,7 +84,6 @@ public class i_informationMgrSc : MonoBehaviour {
 	public void LeaveAll()
 	{
 		
-		if( GameData.BtnCanTouch==false ){return;}
 		GameData.BtnCanTouch=false;
 		GameData.sGoBackFlag=true;
 		try{

@@ -15,6 +15,7 @@ namespace UnityEngine
 		internal bool mLive;         // in the scene (not a prefab asset)
 		internal bool mBlank;        // missing art: placeholder, prefab or blank child; GetComponent adds what is asked for
 		internal bool mPlaceholder;  // stands for a scene object that is not there: compares equal to null
+		internal Material[] mMaterials;  // the art's materials: the renderer's, whatever renderer the code asks for
 
 		public GameObject() : this("New Game Object") { }
 
@@ -215,6 +216,7 @@ namespace UnityEngine
 			GameObject go = new GameObject(src.name, true);
 			go.mActive = src.mActive;
 			go.mBlank = src.mBlank;
+			go.mMaterials = src.mMaterials;
 			made.Add(go);
 			map[src] = go;
 			map[src.mTransform] = go.mTransform;

@@ -32,6 +32,12 @@ namespace UnityEngine
 		}
 
 		public void SetTextureOffset(string propertyName, Vector2 offset) { mTextureOffsets[propertyName] = offset; }
+
+		public Vector2 GetTextureOffset(string propertyName)
+		{
+			Vector2 offset;
+			return mTextureOffsets.TryGetValue(propertyName, out offset) ? offset : new Vector2(0, 0);
+		}
 	}
 
 	public class Renderer : Component
@@ -43,7 +49,7 @@ namespace UnityEngine
 		{
 			get
 			{
-				if (mMaterials == null) mMaterials = new Material[] { new Material() };
+				if (mMaterials == null) mMaterials = mGameObject.mMaterials != null ? (Material[])mGameObject.mMaterials.Clone() : new Material[] { new Material() };
 				return mMaterials;
 			}
 		}

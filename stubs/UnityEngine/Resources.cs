@@ -121,16 +121,21 @@ namespace UnityEngine
 					break;
 				default:
 					obj = Blank(name, typeof(GameObject));
+					// an ending that names a component class: the object holds one (".PackedSprite")
+					Type t = GameObject.FindType(Path.GetExtension(file).TrimStart('.'));
+					if (t != null) ((GameObject)obj).AddComponent(t);
 					break;
 			}
 			obj.name = name;
 			return obj;
 		}
 
-		// A prefab: subfolders are child prefabs, files are child objects (a mesh file's child holds the mesh).
+		// A prefab: subfolders are child prefabs, files are child objects (a mesh file's child holds the mesh); its .mat
+		// files are its renderer's materials, in name order.
 		static GameObject LoadFolder(string dir)
 		{
 			GameObject go = (GameObject)Blank(Path.GetFileName(dir), typeof(GameObject));
+			List<Material> materials = new List<Material>();
 			foreach (string entry in Entries(dir))
 			{
 				GameObject child;
@@ -138,6 +143,7 @@ namespace UnityEngine
 				else
 				{
 					Object asset = LoadFile(entry);
+					if (asset is Material) { materials.Add((Material)asset); continue; }
 					child = asset as GameObject;
 					if (child == null)
 					{
@@ -147,6 +153,7 @@ namespace UnityEngine
 				}
 				child.mTransform.SetParent(go.mTransform);
 			}
+			if (materials.Count > 0) go.mMaterials = materials.ToArray();
 			return go;
 		}
 

@@ -27,6 +27,18 @@ public abstract class GameTest : IDisposable
 		Assert.Equal("Menu", PlayerLoop.LoadedLevel);
 	}
 
+	// Start-up, main menu, Single Mode, then into the slot machine (scene Offline).
+	protected OfflineSystem ToSlot()
+	{
+		ToMenu();
+		Game.Send("Slot_FunctionMgr_EZ", "SingleMode");
+		Game.Wait(1);
+		Game.Send("Slot_FunctionMgr_EZ", "gotoslot");
+		Game.Wait(1);
+		Assert.Equal("Offline", PlayerLoop.LoadedLevel);
+		return Live<OfflineSystem>("OfflineSystem");
+	}
+
 	// The same player, a new run of the game.
 	protected void Restart()
 	{

@@ -1,0 +1,61 @@
+using System.Reflection;
+using UnityEngine;
+using Xunit;
+
+public class AchieveTests : GameTest
+{
+	public AchieveTests()
+	{
+		NewProcess();
+	}
+
+	// A run of the game is a process of its own: the achievements of earlier runs in this test process stay
+	// subscribed to OfflineAchieveManger's static events, and would pay too.
+	static void NewProcess()
+	{
+		foreach (FieldInfo f in typeof(OfflineAchieveManger).GetFields(BindingFlags.Static | BindingFlags.NonPublic))
+			f.SetValue(null, null);
+	}
+
+	[Fact]
+	public void GoalReachedFinishesOncePaysQueuesItsMessageAndIsKept()
+	{
+		ToSlot();
+		GameData.SetData(4, 99, true);		// TotalGamesPlayed: achievement 0 wants 100 and pays 1
+		int money = GameData.Gmoney;
+		Assert.False(GameData.AchievementBool[0]);
+		GameData.AddData(4, 1, true);
+		Assert.True(GameData.AchievementBool[0]);
+		Assert.Equal(money + 1, GameData.Gmoney);
+		Game.Wait(1);
+		Assert.Equal(2999.075f, PlayerLoop.FindLive("AchRunHorse").transform.position.x, 1);
+		GameData.AddData(4, 1, true);
+		Assert.Equal(money + 1, GameData.Gmoney);
+		Game.Send("OfflineMissionMenuFu", "GoBackToMenuScence");	// saves all the player data
+		Restart();
+		NewProcess();
+		ToMenu();
+		Assert.True(GameData.AchievementBool[0]);
+		money = GameData.Gmoney;
+		GameData.AddData(4, 1, true);
+		Assert.Equal(money, GameData.Gmoney);
+		NoScriptErrors();
+	}
+
+	[Fact]
+	public void LuckyObjectAndTotalScoreAchievementsReadTheirOwnRecords()
+	{
+		ToMenu();
+		for (int i = 0; i < 100; i++)
+			GameData.SetData(2000 + i, 0, false);
+		int money = GameData.Gmoney;
+		GameData.AddData(2000, 1, true);		// a first kind of lucky object: achievement 47 wants 1 kind and pays 1
+		Assert.True(GameData.AchievementBool[47]);
+		Assert.False(GameData.AchievementBool[48]);
+		Assert.Equal(money + 1, GameData.Gmoney);
+		GameData.SetData2(29, 10000, true);	// TotalScore is a long: achievement 11 wants 10000
+		Assert.True(GameData.AchievementBool[11]);
+		Assert.False(GameData.AchievementBool[12]);
+		NoScriptErrors();
+	}
+}
