@@ -32,7 +32,7 @@ public static class Game
 		case "send": Send(words[1], words[2]); return null;
 		case "type": Type(words[1], words.Length > 2 ? words[2] : ""); return null;
 		case "tap": Tap(); return null;
-		case "show": return Show(words[1]);
+		case "show": return Show(line.Trim().Substring(5).Trim());
 		}
 		return "unknown command: " + words[0];
 	}

@@ -153,8 +153,6 @@ public class MotionTests : GameTest
 		Assert.True(cover.color.a < 0.02f);
 		FPS fps = Live<FPS>("FPS Text");
 		Assert.Equal(30, fps.mValue, 0.5);
-		Game.Send("Slot_FunctionMgr_EZ", "SingleMode");
-		Game.Wait(1);
 		Game.Send("Slot_FunctionMgr_EZ", "gotoslot");
 		Game.Wait(1);
 		Assert.Same(fps, Live<OfflineSystem>("OfflineSystem").mFPS);

@@ -14,6 +14,7 @@ public class SoundTests : GameTest
 	{
 		try
 		{
+			GameData.BtnCanTouch = true;
 			ToMenu();
 			Slide("p1_SetMusicSlider_info", "ChangeMusicVolume", 0.4f);
 			Slide("p1_SetSoundEffectSlider_info", "ChangeSoundEffectVolume", 0.6f);
@@ -23,7 +24,6 @@ public class SoundTests : GameTest
 			Assert.True(click.isPlaying);
 			Assert.Equal(0.4f, click.volume);
 
-			Game.Wait(1);
 			Game.Send("Slot_FunctionMgr_EZ", "gotoslot");
 			Game.Wait(1);
 			OfflineSystem slot = Live<OfflineSystem>("OfflineSystem");
