@@ -1,22 +1,8 @@
-using System.Reflection;
 using UnityEngine;
 using Xunit;
 
 public class AchieveTests : GameTest
 {
-	public AchieveTests()
-	{
-		NewProcess();
-	}
-
-	// A run of the game is a process of its own: the achievements of earlier runs in this test process stay
-	// subscribed to OfflineAchieveManger's static events, and would pay too.
-	static void NewProcess()
-	{
-		foreach (FieldInfo f in typeof(OfflineAchieveManger).GetFields(BindingFlags.Static | BindingFlags.NonPublic))
-			f.SetValue(null, null);
-	}
-
 	[Fact]
 	public void GoalReachedFinishesOncePaysQueuesItsMessageAndIsKept()
 	{
@@ -33,7 +19,6 @@ public class AchieveTests : GameTest
 		Assert.Equal(money + 1, GameData.Gmoney);
 		Game.Send("OfflineMissionMenuFu", "GoBackToMenuScence");	// saves all the player data
 		Restart();
-		NewProcess();
 		ToMenu();
 		Assert.True(GameData.AchievementBool[0]);
 		money = GameData.Gmoney;

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Reflection;
 using UnityEngine;
 using Xunit;
 
@@ -17,7 +18,17 @@ public abstract class GameTest : IDisposable
 	protected GameTest()
 	{
 		Console.SetError(Errors);
+		NewProcess();
 		Game.Start(DataPath);
+	}
+
+	// A run of the game is a process of its own: the scripts of earlier runs in this test process would still
+	// answer the game's static events.
+	static void NewProcess()
+	{
+		foreach (Type t in typeof(GameData).Assembly.GetTypes())
+			foreach (EventInfo e in t.GetEvents(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
+				t.GetField(e.Name, BindingFlags.Static | BindingFlags.NonPublic)?.SetValue(null, null);
 	}
 
 	// Start-up to the main menu.
@@ -42,6 +53,7 @@ public abstract class GameTest : IDisposable
 	// The same player, a new run of the game.
 	protected void Restart()
 	{
+		NewProcess();
 		Game.Start(DataPath);
 	}
 

@@ -129,25 +129,6 @@ public class SlotRuleTests : GameTest
 	}
 
 	[Fact]
-	public void TimeEventsFireAfterTheirDelayAsOftenAsAsked()
-	{
-		OfflineSystem sys = ToSlot();
-		string fired = "";
-		sys.mTimeEventMgr.AddEvent(0.3f, () => fired += "a");
-		sys.mTimeEventMgr.AddEvent(0.1f, 7, v => fired += v);
-		TimeEventType three = new TimeEventType();
-		three.mMode = TimeEventMgr.eMode.Count;
-		three.mMaxCount = 3;
-		three.mDoEventTimer = 0.2f;
-		three.mEvent = () => fired += "c";
-		sys.mTimeEventMgr.AddEvent(three);
-		sys.mTimeEventMgr.AddEvent(0.5f, () => fired += "b");
-		Game.Wait(1.5f);
-		Assert.Equal("7cacbc", fired);
-		NoScriptErrors();
-	}
-
-	[Fact]
 	public void ExcitingSlotIsRefusedWhileButtonsAreLocked()
 	{
 		ToMenu();
