@@ -29,7 +29,7 @@ public static class Scenes
 		case "Menu":
 			MenuSystem menu = Add<MenuSystem>("System");
 			menu.oPersonalItem = new Object[] { Prefab("PersonalItemTw"), Prefab("PersonalItemGb"), Prefab("PersonalItemEn") };
-			Add<MoveScript>("MainBackGroup");
+			Transform back = Add<MoveScript>("MainBackGroup").transform;
 			Add<Slot_FunctionMgr_EZ>("Slot_FunctionMgr_EZ");
 			Add<RookieGuideMgrSc>("RookieGuideMgr");
 			Add<ChangeScene>("ChangeScene");
@@ -45,9 +45,9 @@ public static class Scenes
 			// The main page slides in (the editor set its MoveScript to move); the money, free-coin countdown and award cup digits.
 			Add<MoveScript>("Page0Left").move = true;
 			Add<MoveScript>("Page0Right").move = true;
-			Object.Instantiate(Prefab("dc_superslot_index_btn_money")).name = "dc_superslot_index_btn_money";
-			Object.Instantiate(Prefab("MainBackGruopTime")).name = "MainBackGruopTime";
-			Object.Instantiate(Prefab("SlotMenuEZ")).name = "SlotMenuEZ";
+			Part("dc_superslot_index_btn_money").parent = back;
+			Part("MainBackGruopTime").parent = back;
+			Part("SlotMenuEZ");
 			break;
 		case "Offline":
 			Add<OfflineSystem>("OfflineSystem").mBasePath = "Machine/Prefab/";
@@ -60,9 +60,15 @@ public static class Scenes
 	// A scene object with its script: the blank copy of a missing prefab, as the scene holds it.
 	static T Add<T>(string name) where T : Component
 	{
+		return Part(name).gameObject.AddComponent<T>();
+	}
+
+	// A scene object that holds only art (missing: the blank copy of its prefab).
+	static Transform Part(string name)
+	{
 		GameObject go = (GameObject)Object.Instantiate(Prefab(name));
 		go.name = name;
-		return go.AddComponent<T>();
+		return go.transform;
 	}
 
 	// A prefab the editor points at: missing art, a blank object with the scripts it holds.
