@@ -98,7 +98,9 @@ public static class Game
 	// What the screen would show of the object: where it is, whether it is active, its components' public state.
 	public static string Show(string objectName)
 	{
-		GameObject go = GameObject.Find(objectName);
+		GameObject go = PlayerLoop.FindLive(objectName);
+		if (go == null)
+			return objectName + " is not in the scene";
 		StringBuilder sb = new StringBuilder();
 		sb.Append(objectName).Append(" position ").Append(go.transform.position).Append(" active ").Append(go.active);
 		foreach (Component c in go.GetComponents<Component>())

@@ -29,7 +29,9 @@ public static class Scenes
 		case "Menu":
 			MenuSystem menu = Add<MenuSystem>("System");
 			menu.oPersonalItem = new Object[] { Prefab("PersonalItemTw"), Prefab("PersonalItemGb"), Prefab("PersonalItemEn") };
-			Transform back = Add<MoveScript>("MainBackGroup").transform;
+			MoveScript backMove = Add<MoveScript>("MainBackGroup");
+			backMove.move = true;
+			Transform back = backMove.transform;
 			Add<Slot_FunctionMgr_EZ>("Slot_FunctionMgr_EZ");
 			Add<RookieGuideMgrSc>("RookieGuideMgr");
 			Add<ChangeScene>("ChangeScene");
@@ -42,12 +44,25 @@ public static class Scenes
 			Add<i_informationMgrSc>("i_informationMgr");
 			menu.oAwardSerialNo_UIPanelMgr = Add<UIPanelManager>(AwardSerialNo_const.GOName.UIPanelMgr_Str).gameObject;
 			Add<AwardSerialNo_MgrSc>("AwardSerialNo_Mgr");
-			// The main page slides in (the editor set its MoveScript to move); the money, free-coin countdown and award cup digits.
+			// The pages that Slot_FunctionMgr_EZ slides (the editor set their MoveScripts to move); the money, free-coin
+			// countdown and award cup digits.
 			Add<MoveScript>("Page0Left").move = true;
 			Add<MoveScript>("Page0Right").move = true;
+			Add<MoveScript>("Page1Left").move = true;
+			Add<MoveScript>("Page3Left").move = true;
+			Add<MoveScript>("Page3Right").move = true;
+			Add<MoveScript>("Page4Left").move = true;
+			Add<MoveScript>("Page4Right").move = true;
+			Add<MoveScript>("Page6Left").move = true;
+			Add<MoveScript>("Page6Right").move = true;
+			Add<MoveScript>("StoreMenuPage2").move = true;
+			Add<MoveScript>("StoreMenuPage3").move = true;
+			Add<MoveScript>("PresonalDataScrollList").move = true;
 			Part("dc_superslot_index_btn_money").parent = back;
 			Part("MainBackGruopTime").parent = back;
-			Part("SlotMenuEZ");
+			MoveScript ez = Add<MoveScript>("SlotMenuEZ");
+			ez.move = true;
+			ez.transform.Find("Page1Right").gameObject.AddComponent<MoveScript>().move = true;	// Page1Right is part of SlotMenuEZ
 			break;
 		case "Offline":
 			Add<OfflineSystem>("OfflineSystem").mBasePath = "Machine/Prefab/";

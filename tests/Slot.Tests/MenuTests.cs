@@ -4,10 +4,18 @@ using Xunit;
 public class MenuTests : GameTest
 {
 	static readonly Vector3 Page0LeftEnd = new Vector3(3.695496f, 93.22949f, -327.2881f);
+	static readonly Vector3 Page0LeftStart = new Vector3(-176.3245f, 93.22949f, -327.2881f);
+	static readonly Vector3 Page1LeftEnd = new Vector3(3.695488f, 93.22949f, -540.2347f);
+	static readonly Vector3 Page1LeftStart = new Vector3(-191.9481f, 93.22949f, -540.2347f);
 
 	static Vector3 PageEnd(string page)
 	{
 		return GameObject.Find(page).GetComponent<MoveScript>().endpos;
+	}
+
+	static Vector3 Position(string page)
+	{
+		return GameObject.Find(page).transform.position;
 	}
 
 	static void Back()
@@ -23,35 +31,46 @@ public class MenuTests : GameTest
 		ToMenu();
 	}
 
-	// The pages of the single-player page (Page1) and of the main page (Page0): the back key brings their page in again.
+	// The pages of the single-player page (Page1) and of the main page (Page0): the page slides in, its menu slides
+	// away, and the back key brings the menu in again.
 	[Fact]
 	public void EachMenuPageOpensAndTheBackKeyReturnsToItsMenu()
 	{
 		ToMenuOnPage0();
+		Assert.Equal("Page2Left is not in the scene", Game.Show("Page2Left"));
 		Game.Send("Slot_FunctionMgr_EZ", "SingleMode");
 		Game.Wait(0.5f);
-		OpenAndBack("Page1Left", "SetRateTable", eMenu.RateMenu);
-		OpenAndBack("Page1Left", "ShowPresonalData", eMenu.PresonalData);
-		OpenAndBack("Page1Left", "ShowMissionMenu", eMenu.MissionMenu);
+		Assert.Equal(Page1LeftEnd, Position("Page1Left"));
+		Assert.Equal(Page0LeftStart, Position("Page0Left"));
+		OpenAndBack("Page1Left", "SetRateTable", eMenu.RateMenu, "RateMenu", new Vector3(477.205f, 1.814331f, -379.932f));
+		OpenAndBack("Page1Left", "ShowPresonalData", eMenu.PresonalData, "PresonalDataScrollList", new Vector3(0.2309039f, -46.65386f, -827.0656f));
+		OpenAndBack("Page1Left", "ShowMissionMenu", eMenu.MissionMenu, "MissionMenu", new Vector3(956.1851f, 3.82312f, 84.61597f));
 		Game.Send("Slot_FunctionMgr_EZ", "SingleModeBack");
 		Game.Wait(0.5f);
-		OpenAndBack("Page0Left", "goto_gamecenter", eMenu.GoGameCenterPage);
-		OpenAndBack("Page0Left", "Slot_menu_language_btn", eMenu.Language);
-		OpenAndBack("Page0Left", "SettingBtn", eMenu.Page4);
-		Assert.Equal(Page0LeftEnd, GameObject.Find("Page0Left").transform.position);
+		Assert.Equal(Page1LeftStart, Position("Page1Left"));
+		OpenAndBack("Page0Left", "goto_gamecenter", eMenu.GoGameCenterPage, "Page3Left", new Vector3(3.695511f, 93.22949f, -609.051f));
+		OpenAndBack("Page0Left", "Slot_menu_language_btn", eMenu.Language, "Page4Left", new Vector3(3.674956f, 14.25f, -463.2687f));
+		OpenAndBack("Page0Left", "SettingBtn", eMenu.Page4, null, Vector3.zero);
+		OpenAndBack("Page0Left", "Slot_menu_buy", eMenu.StoreMenuPage1, "SlotMenuEZ", new Vector3(482f, 8.75f, -1113.537f));
+		Assert.Equal(Page0LeftEnd, Position("Page0Left"));
 		NoScriptErrors();
 	}
 
-	static void OpenAndBack(string menu, string open, int page)
+	// opened: the page that slides in to openedAt (null: a panel, it does not slide).
+	static void OpenAndBack(string menu, string open, int page, string opened, Vector3 openedAt)
 	{
-		Vector3 shown = PageEnd(menu);
+		Vector3 shown = Position(menu);
 		Game.Send("Slot_FunctionMgr_EZ", open);
 		Game.Wait(0.5f);
 		Assert.Equal(page, GameData.NowPage);
-		Assert.NotEqual(shown, PageEnd(menu));
+		Assert.NotEqual(shown, Position(menu));
+		if (opened != null)
+			Assert.Equal(openedAt, Position(opened));
 		Back();
 		Assert.Equal(eMenu.Page0, GameData.NowPage);
-		Assert.Equal(shown, PageEnd(menu));
+		Assert.Equal(shown, Position(menu));
+		if (opened != null)
+			Assert.NotEqual(openedAt, Position(opened));
 		Assert.True(GameData.BtnCanTouch);
 	}
 
@@ -65,9 +84,13 @@ public class MenuTests : GameTest
 		Assert.Equal(page1In, PageEnd("Page1Left"));
 		Assert.False(GameData.BtnCanTouch);
 		Game.Wait(0.5f);
+		Assert.Equal(Page1LeftEnd, Position("Page1Left"));
 		Game.Send("Slot_FunctionMgr_EZ", "SingleModeBack");
 		Assert.NotEqual(page1In, PageEnd("Page1Left"));
 		Assert.Equal(Page0LeftEnd, PageEnd("Page0Left"));
+		Game.Wait(0.5f);
+		Assert.Equal(Page1LeftStart, Position("Page1Left"));
+		Assert.Equal(Page0LeftEnd, Position("Page0Left"));
 		NoScriptErrors();
 	}
 
