@@ -17,6 +17,29 @@ public class OfflineMachine : MonoBehaviour
 	private OfflineTurnInTouch[]	mTurnInTouchAy;		// 水果輪觸控
 	private bool					mVisible = true;
 	private TTmpSaveMachineVisibleType mTmpSaveVisible;
+	//----------------------------------
+	// 一局 : 全壓八條線, 一條線一個幣
+	public const int				cRoundCost = CommonConst.mMaxLinkLineNum;
+	// 全盤獎的紀錄, 依 ePrizeKind Flower~Any7
+	private static readonly MenuObjNameConst.eRecord[] cAllPrizeRecordAy =
+	{
+		MenuObjNameConst.eRecord.AllCherry, MenuObjNameConst.eRecord.AllOrange, MenuObjNameConst.eRecord.AllGrape,
+		MenuObjNameConst.eRecord.AllMelon, MenuObjNameConst.eRecord.AllBell, MenuObjNameConst.eRecord.All1Bar,
+		MenuObjNameConst.eRecord.All2Bar, MenuObjNameConst.eRecord.All3Bar, MenuObjNameConst.eRecord.AllRed7,
+		MenuObjNameConst.eRecord.AllBlue7, MenuObjNameConst.eRecord.AllDiamond, MenuObjNameConst.eRecord.AllAnyBar,
+		MenuObjNameConst.eRecord.AllAny7,
+	};
+	private bool					mIsRun;				// 一局進行中, Spin 鎖住
+	private int						mAdd7Count;			// 綠(7)的計數
+	private int						mCheck7Count;
+	private OfflineRule.eCoinMode	mNow7Mode;
+	private int						mAddBarCount;		// 藍(Bar)的計數
+	private int						mCheckBarCount;
+	private OfflineRule.eCoinMode	mNowBarMode;
+	private OfflineRule.ePrizeKind	mPrize;				// 這局的獎項
+	private byte[]					mFruitAy;			// 九格的水果
+	private int						mWinScore;			// 這局贏得的分數
+	private int						mStopCount;			// 已停下的水果輪
 
 	// Use this for initialization
 	void Start ()
@@ -31,6 +54,7 @@ public class OfflineMachine : MonoBehaviour
 		InitTurnInTouch();
 		InitInsertBtn();
 		mTmpSaveVisible = new TTmpSaveMachineVisibleType(true);
+		mSystem.mRule.GetCoinModeCheckValue(ref mCheck7Count, ref mCheckBarCount);
 	}
 
 	//------------------------------------------------
@@ -100,6 +124,7 @@ public class OfflineMachine : MonoBehaviour
 			mWhellAy[i] = Obj.AddComponent(OfflineScriptNameConst.mWhellRun) as OfflineWhellRun;
 			mWhellAy[i].mSystem = mSystem;
 			mWhellAy[i].mID = i + 1;
+			mWhellAy[i].mPlayStopSound = WhellStop;
 		}
 	}
 	//------------------------------------------------
@@ -124,6 +149,135 @@ public class OfflineMachine : MonoBehaviour
 		mInsertBtn.mRunPic = Btn.gameObject.AddComponent<RunPic>();
 		mInsertBtn.mRunPic.SetRunPic(mSystem.mBox.TextureBox.SpinBtnAy);
 		mInsertBtn.mButton = Btn.FindChild(OfflineObjNameConst.mInsertBtnEvt).gameObject.AddComponent<BaseButton>();
+		mInsertBtn.mButton.mOnClick = Spin;
+	}
+	//------------------------------------------------
+	// Spin : 投幣, 錢不夠或這局還沒完就不動
+	private void Spin()
+	{
+		if(mIsRun)
+			return;
+		if(GameData.Gmoney < cRoundCost)
+			return;
+		mIsRun = true;
+		GameData.AddData((int)MenuObjNameConst.eRecord.Gmoney, -cRoundCost, true);
+		GameData.AddData((int)MenuObjNameConst.eRecord.TotalGamesPlayed, 1, true);
+		GameData.AddData((int)MenuObjNameConst.eRecord.CumulativeAmountOfGiBo, cRoundCost, true);
+		// 關掉上一局的連線、外框和分數
+		for(int i = 0 ; i < mLineAy.Length ; i++)
+			mLineAy[i].Stop();
+		for(int i = 0 ; i < mFrameAy.Length ; i++)
+			mFrameAy[i].nVisible = false;
+		mSystem.mTextGetScore.Visible = false;
+		mSystem.mTimeEventMgr.AddEvent(OfflineTimeConst.mInCoinNeedTimer, new TimeEventMgr.NoValue(WhellPlay));
+	}
+	//------------------------------------------------
+	// 決定這局的獎項和九格的水果, 水果輪開始轉
+	private void WhellPlay()
+	{
+		OfflineRule Rule = mSystem.mRule;
+		OfflineRule.eCoinKind Coin = Rule.GetCoinModeChange(ref mAdd7Count, ref mCheck7Count, ref mNow7Mode, ref mAddBarCount, ref mCheckBarCount, ref mNowBarMode);
+		mPrize = Rule.RandPrize(Coin);
+		switch(mPrize)
+		{
+		case OfflineRule.ePrizeKind.Line:
+			mFruitAy = Rule.RandRateFruitKind(Rule.RandSmallPrizeRate());
+			break;
+		case OfflineRule.ePrizeKind.AnyBar:
+			mFruitAy = Rule.RandAnyBar();
+			break;
+		case OfflineRule.ePrizeKind.Any7:
+			mFruitAy = Rule.RandAny7();
+			break;
+		default:
+			// 全盤獎 : 九格都是這種水果 (ePrizeKind Flower~Diamond = eFruitKind)
+			mFruitAy = new byte[CommonConst.mMaxWhellNum];
+			for(int i = 0 ; i < mFruitAy.Length ; i++)
+				mFruitAy[i] = (byte)mPrize;
+			break;
+		}
+		mStopCount = 0;
+		for(int i = 0 ; i < mWhellAy.Length ; i++)
+		{
+			mWhellAy[i].StopFruitKind(mFruitAy[i]);
+			mWhellAy[i].Play();
+		}
+		mSystem.mTimeEventMgr.AddEvent(OfflineTimeConst.mWhellRunTimer, new TimeEventMgr.NoValue(WhellSlowStop));
+	}
+	//------------------------------------------------
+	// 水果輪一個接一個停下
+	private void WhellSlowStop()
+	{
+		for(int i = 0 ; i < mWhellAy.Length ; i++)
+			mWhellAy[i].SlowStop(i * OfflineTimeConst.mWhellAutoStopTimer);
+	}
+	//------------------------------------------------
+	// 一個水果輪停了, 全停了就等連線
+	private void WhellStop()
+	{
+		mStopCount++;
+		if(mStopCount == mWhellAy.Length)
+			mSystem.mTimeEventMgr.AddEvent(OfflineTimeConst.mWhellWaitLineTimer, new TimeEventMgr.NoValue(ShowLine));
+	}
+	//------------------------------------------------
+	// 亮連線和外框, 算分數
+	private void ShowLine()
+	{
+		OfflineRule Rule = mSystem.mRule;
+		byte Sound = 0;
+		byte[] MarkAy = Rule.GetLineAndGirdLightMark(mFruitAy, ref Sound);
+		for(int i = 0 ; i < mLineAy.Length ; i++)
+		{
+			if(Mark.Is(MarkAy[i / 8], i % 8))
+				mLineAy[i].Play();
+		}
+		for(int i = 0 ; i < mFrameAy.Length ; i++)
+		{
+			int Index = i + (int)OfflineRule.eLineID.Frame1;
+			mFrameAy[i].nVisible = Mark.Is(MarkAy[Index / 8], Index % 8);
+		}
+		if(Sound > 0)
+			mSystem.PlayTalkSound(Sound);
+		if(mPrize == OfflineRule.ePrizeKind.Line)
+			mWinScore = Rule.GetLinkLineScore(mPrize, mFruitAy);
+		else
+			mWinScore = Rule.GetBigPrizeRate(mPrize);
+		GameData.AddData((int)MenuObjNameConst.eRecord.CumulativeScore, mWinScore - cRoundCost, true);
+		if(mWinScore <= 0)
+		{
+			mIsRun = false;
+			return;
+		}
+		mSystem.mTextGetScore.Number = mWinScore;
+		mSystem.mTextGetScore.Visible = true;
+		mSystem.mCoinOut.Visible = true;
+		mSystem.mTimeEventMgr.AddEvent(OfflineTimeConst.mAddScoreTimer, new TimeEventMgr.NoValue(AddScore));
+	}
+	//------------------------------------------------
+	// 分數加進錢, 記錄這局
+	private void AddScore()
+	{
+		GameData.AddData((int)MenuObjNameConst.eRecord.Gmoney, mWinScore, true);
+		GameData.SetData2((int)MenuObjNameConst.eRecord.TotalScore, GameData.GetData2((int)MenuObjNameConst.eRecord.TotalScore) + mWinScore, true);
+		GameData.AddData((int)MenuObjNameConst.eRecord.GetPrizeCount, 1, true);
+		if(mPrize != OfflineRule.ePrizeKind.Line)
+		{
+			GameData.AddData((int)MenuObjNameConst.eRecord.NoOfAllWin, 1, true);
+			GameData.AddData((int)cAllPrizeRecordAy[(int)mPrize - (int)OfflineRule.ePrizeKind.Flower], 1, true);
+			if(mPrize == OfflineRule.ePrizeKind.Diamond)
+			{
+				GameData.AddData((int)MenuObjNameConst.eRecord.NoOfDiamondPrize, 1, true);
+				GameData.AddData((int)MenuObjNameConst.eRecord.AmountOfDiamondPrize, mWinScore, true);
+			}
+		}
+		GameData.SetData((int)MenuObjNameConst.eRecord.PaybackRate, (int)(GameData.GetData2((int)MenuObjNameConst.eRecord.TotalScore) * 100 / GameData.CumulativeAmountOfGiBo), true);
+		mSystem.mTimeEventMgr.AddEvent(OfflineTimeConst.mShowCoinTimer, new TimeEventMgr.NoValue(RoundEnd));
+	}
+	//------------------------------------------------
+	private void RoundEnd()
+	{
+		mSystem.mCoinOut.Visible = false;
+		mIsRun = false;
 	}
 	//----------------------------------------------------------------------------------
 	// 顯示/隱藏機台 --- 開任務選單、商店時使用

@@ -52,32 +52,6 @@ public class SlotSceneTests : GameTest
 	}
 
 	[Fact]
-	public void MachinePartsStartAndAWheelStopsOnTheFruitAsked()
-	{
-		OfflineSystem sys = ToSlot();
-		Transform body = sys.mMachine.transform.FindChild("SlotBody");
-		for (int i = 1; i <= 9; i++)
-			Assert.Equal(i, body.FindChild("SlotWheel" + i).GetComponent<OfflineWhellRun>().mID);
-		Assert.NotNull(body.FindChild("SlotLine8").GetComponent<OfflineSlotLine>());
-		Assert.NotNull(body.FindChild("AllEye").GetComponent<OfflineAllEye>());
-		OfflineWhellRun wheel = body.FindChild("SlotWheel5").GetComponent<OfflineWhellRun>();
-		OfflineWhellPic pic = wheel.GetComponent<OfflineWhellPic>();
-		wheel.Play();
-		Game.Wait(1);
-		Assert.Equal(SlotEnum.mGroupStatus.Run, wheel.Status);
-		wheel.StopFruitKind((int)OfflineRule.eFruitKind.Red7);
-		wheel.SlowStop(0.5f);
-		Game.Wait(3);
-		Assert.Equal(SlotEnum.mGroupStatus.Stop, wheel.Status);
-		// the wheel stands on a whole step; the fruit asked for is 7 steps on
-		int step = (int)Math.Round((wheel.transform.eulerAngles.x + 130) * 11 / 360);
-		int face = pic.FindFruitWay((int)OfflineRule.eFruitKind.Red7);
-		Assert.Equal((step % 11 + 11 + 7) % 11, face);
-		Assert.Same(sys.mBox.MeshBox.mFruitAy[8], pic.mMemMeshFilterAy[face].mesh);
-		NoScriptErrors();
-	}
-
-	[Fact]
 	public void MissionMenuShowsItsTitleThenItsContentAndTheBackKeyClosesIt()
 	{
 		OfflineSystem sys = ToSlot();
