@@ -113,8 +113,10 @@ public static class Game
 			}
 			foreach (PropertyInfo p in c.GetType().GetProperties(BindingFlags.Instance | BindingFlags.Public | BindingFlags.DeclaredOnly))
 			{
-				if (p.CanRead && p.GetIndexParameters().Length == 0 && (p.PropertyType.IsPrimitive || p.PropertyType == typeof(string)))
-					sb.Append(' ').Append(p.Name).Append('=').Append(p.GetValue(c, null));
+				if (!p.CanRead || p.GetIndexParameters().Length != 0 || !(p.PropertyType.IsPrimitive || p.PropertyType == typeof(string)))
+					continue;
+				try { sb.Append(' ').Append(p.Name).Append('=').Append(p.GetValue(c, null)); }
+				catch (TargetInvocationException) { sb.Append('?'); }	// a getter that needs what the blank art lacks
 			}
 		}
 		return sb.ToString();

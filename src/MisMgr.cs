@@ -197,11 +197,14 @@ public static class MisMgr
 		return GameData.GetData(InID);
 	}
 
-	//一級任務完成：給幸運物，等玩家打開任務頁再換新任務
+	//一級任務完成：給幸運物，等玩家打開任務頁再換新任務，遊戲場景開啟完成提示
 	static void GiveLuckObj(int LuckObjID, int LuckObjGetNum)
 	{
 		GameData.AddData(2000 + LuckObjID, LuckObjGetNum, true);
 		mbLockInput = true;
+		GameObject lObj = GameObject.Find("OfflineMissionMenuFu");
+		if (lObj != null)
+			lObj.GetComponent<OfflineMissionMenuFu>().CompleteMission();
 	}
 
 	//子任務完成訊息，整級完成時帶幸運物

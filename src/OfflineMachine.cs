@@ -36,7 +36,10 @@ public class OfflineMachine : MonoBehaviour
 	private int						mAddBarCount;		// 藍(Bar)的計數
 	private int						mCheckBarCount;
 	private OfflineRule.eCoinMode	mNowBarMode;
+	private OfflineRule.eCoinKind	mCoin;				// 這局的幣 (一般, 彩7, 彩Bar)
 	private OfflineRule.ePrizeKind	mPrize;				// 這局的獎項
+	private int						mGiBauCount;		// 嬉八牌連續次數
+	private int						mGiBauAddScore;		// 這次連續加的分數
 	private byte[]					mFruitAy;			// 九格的水果
 	private int						mWinScore;			// 這局贏得的分數
 	private int						mStopCount;			// 已停下的水果輪
@@ -176,8 +179,11 @@ public class OfflineMachine : MonoBehaviour
 	private void WhellPlay()
 	{
 		OfflineRule Rule = mSystem.mRule;
-		OfflineRule.eCoinKind Coin = Rule.GetCoinModeChange(ref mAdd7Count, ref mCheck7Count, ref mNow7Mode, ref mAddBarCount, ref mCheckBarCount, ref mNowBarMode);
-		mPrize = Rule.RandPrize(Coin);
+		OfflineRule.eCoinMode Old7Mode = mNow7Mode;
+		OfflineRule.eCoinMode OldBarMode = mNowBarMode;
+		mCoin = Rule.GetCoinModeChange(ref mAdd7Count, ref mCheck7Count, ref mNow7Mode, ref mAddBarCount, ref mCheckBarCount, ref mNowBarMode);
+		ShowCoinMode(Old7Mode, OldBarMode);
+		mPrize = Rule.RandPrize(mCoin);
 		switch(mPrize)
 		{
 		case OfflineRule.ePrizeKind.Line:
@@ -202,6 +208,9 @@ public class OfflineMachine : MonoBehaviour
 			mWhellAy[i].StopFruitKind(mFruitAy[i]);
 			mWhellAy[i].Play();
 		}
+		mAllEye.PlayRedLight();
+		if(mCoin != OfflineRule.eCoinKind.Normal)
+			TurnInMap(OfflineTimeConst.mWhellWaitTurnTimer);
 		mSystem.mTimeEventMgr.AddEvent(OfflineTimeConst.mWhellRunTimer, new TimeEventMgr.NoValue(WhellSlowStop));
 	}
 	//------------------------------------------------
@@ -238,26 +247,160 @@ public class OfflineMachine : MonoBehaviour
 		}
 		if(Sound > 0)
 			mSystem.PlayTalkSound(Sound);
+		mAllEye.StopRedLight();
+		if(mCoin != OfflineRule.eCoinKind.Normal)
+			TurnToColor();
 		if(mPrize == OfflineRule.ePrizeKind.Line)
 			mWinScore = Rule.GetLinkLineScore(mPrize, mFruitAy);
 		else
 			mWinScore = Rule.GetBigPrizeRate(mPrize);
-		GameData.AddData((int)MenuObjNameConst.eRecord.CumulativeScore, mWinScore - cRoundCost, true);
 		if(mWinScore <= 0)
 		{
-			mIsRun = false;
+			GameData.AddData((int)MenuObjNameConst.eRecord.CumulativeScore, -cRoundCost, true);
+			RoundEnd();
 			return;
 		}
 		mSystem.mTextGetScore.Number = mWinScore;
 		mSystem.mTextGetScore.Visible = true;
 		mSystem.mCoinOut.Visible = true;
-		mSystem.mTimeEventMgr.AddEvent(OfflineTimeConst.mAddScoreTimer, new TimeEventMgr.NoValue(AddScore));
+		if(mPrize != OfflineRule.ePrizeKind.Line)
+			mSystem.mCoinRain.Visible = true;
+		if(mPrize == OfflineRule.ePrizeKind.Diamond)
+		{	// 吐鑽石
+			GameObjectActive.SetActive(mSystem.mTurnDiamond, true);
+			GameObjectActive.SetActive(mSystem.mBinGoDiamond, true);
+			mSystem.mBinGoDiamond.Visible = true;
+		}
+		// 彩7、彩Bar 中獎時可能進入嬉八牌
+		bool IsGiBau = false;
+		if(mCoin == OfflineRule.eCoinKind.Color7)
+			IsGiBau = Rule.RandIsColor7GiBau();
+		else if(mCoin == OfflineRule.eCoinKind.ColorBar)
+			IsGiBau = Rule.RandIsColorBarGiBau();
+		if(IsGiBau)
+			mSystem.mTimeEventMgr.AddEvent(OfflineTimeConst.mShowGiBauTimer, new TimeEventMgr.NoValue(GiBauIn));
+		else
+			mSystem.mTimeEventMgr.AddEvent(OfflineTimeConst.mAddScoreTimer, new TimeEventMgr.NoValue(AddScore));
+	}
+	//------------------------------------------------
+	// 嬉八牌 : 進入連續
+	private void GiBauIn()
+	{
+		GameData.AddData((int)MenuObjNameConst.eRecord.EnterStreakTime, 1, true);
+		mGiBauCount = 0;
+		mSystem.mTextGiBau.Visible = true;
+		mSystem.mTextGiBau.ZoomIn();
+		mSystem.mBodyFire.Visible = true;
+		mSystem.mTimeEventMgr.AddEvent(OfflineTimeConst.mTextGiBauMoveTimer, new TimeEventMgr.NoValue(GiBauTurn));
+	}
+	//------------------------------------------------
+	// 翻牌 : 連續(0), 失敗(1), 結束(2)
+	private void GiBauTurn()
+	{
+		OfflineRule Rule = mSystem.mRule;
+		switch(Rule.RandGiBauContinue(mPrize, ref mGiBauCount))
+		{
+		case 0:
+			mGiBauAddScore = Rule.GetBigPrizeRate(Rule.RandGiBauAllPrize());
+			GameData.AddData((int)MenuObjNameConst.eRecord.TotalStreak, 1, true);
+			TurnInMap(OfflineTimeConst.mTurnGiBauYesTimer);
+			mSystem.mTimeEventMgr.AddEvent(OfflineTimeConst.mTurnGiBauYesTimer, new TimeEventMgr.NoValue(GiBauYes));
+			break;
+		case 1:
+			TurnInMap(OfflineTimeConst.mTurnGiBauNoTimer);
+			mSystem.mTimeEventMgr.AddEvent(OfflineTimeConst.mReTurnFailTimer, new TimeEventMgr.NoValue(GiBauOver));
+			break;
+		default:
+			GiBauOver();
+			break;
+		}
+	}
+	//------------------------------------------------
+	// 連續成功 : 爆炸, 加分, 再翻一次
+	private void GiBauYes()
+	{
+		mWinScore += mGiBauAddScore;
+		mSystem.mTurnChangeBom.Emit();
+		for(int i = 0 ; i < mSystem.mBomAy.Length ; i++)
+			mSystem.mBomAy[i].Visible = true;
+		mSystem.mSingleFire.Visible = true;
+		mSystem.mContinueText.Number = mGiBauCount;
+		mSystem.mContinueText.Visible = true;
+		mSystem.mContinueText.Play();
+		mSystem.mTextAddGetScore.Number = mGiBauAddScore;
+		mSystem.mTextAddGetScore.Visible = true;
+		mSystem.mTextGetScore.Number = mWinScore;
+		mSystem.mTimeEventMgr.AddEvent(OfflineTimeConst.mReTurnOKTimer, new TimeEventMgr.NoValue(GiBauTurn));
+	}
+	//------------------------------------------------
+	// 嬉八牌結束 : 記錄最久連續, 再加分
+	private void GiBauOver()
+	{
+		int Streak = mGiBauCount - 1;	// 最後一次沒有連續
+		if(Streak > GameData.LongestStreak)
+			GameData.SetData((int)MenuObjNameConst.eRecord.LongestStreak, Streak, true);
+		GameData.SetData((int)MenuObjNameConst.eRecord.HighSingleTotalStreak, mWinScore, false);
+		mSystem.mTextGiBau.ZoomOut();
+		mSystem.mTextGiBau.Visible = false;
+		mSystem.mContinueText.Visible = false;
+		mSystem.mTextAddGetScore.Visible = false;
+		mSystem.mBodyFire.Visible = false;
+		mSystem.mSingleFire.Visible = false;
+		for(int i = 0 ; i < mSystem.mBomAy.Length ; i++)
+			mSystem.mBomAy[i].Visible = false;
+		mSystem.mTimeEventMgr.AddEvent(OfflineTimeConst.mGiBauOverAddScoreTimer, new TimeEventMgr.NoValue(AddScore));
+	}
+	//------------------------------------------------
+	// 眼睛、紅燈和閃電顯示大獎連線模式 (綠7、藍Bar 較高的一個, Lv4 時顯示它的字)
+	private void ShowCoinMode(OfflineRule.eCoinMode Old7Mode, OfflineRule.eCoinMode OldBarMode)
+	{
+		byte OldLv = (byte)System.Math.Max((int)Old7Mode, (int)OldBarMode);
+		byte NewLv = (byte)System.Math.Max((int)mNow7Mode, (int)mNowBarMode);
+		OfflineAllEye.eWordKind Kind = OfflineAllEye.eWordKind.No;
+		if(mNow7Mode == OfflineRule.eCoinMode.Lv4)
+			Kind = OfflineAllEye.eWordKind.Word7;
+		else if(mNowBarMode == OfflineRule.eCoinMode.Lv4)
+			Kind = OfflineAllEye.eWordKind.WordBar;
+		mAllEye.LevelChange(OldLv, NewLv, Kind);
+		for(int i = 0 ; i < mLightningAy.Length ; i++)
+		{
+			if(mCoin != OfflineRule.eCoinKind.Normal)
+				mLightningAy[i].PlayLight(OfflineLightning.eMode.RunAll);
+			else if(NewLv > 0)
+				mLightningAy[i].PlayLight(OfflineLightning.eMode.RandOne, NewLv);
+			else
+				mLightningAy[i].Stop();
+		}
+	}
+	//------------------------------------------------
+	// 777 或 Bar 翻牌進場, 轉 Timer 秒
+	private void TurnInMap(float Timer)
+	{
+		if(mCoin == OfflineRule.eCoinKind.Color7)
+			mSystem.mTurn777.InMap(mPrize, Timer);
+		else
+		{
+			for(int i = 0 ; i < mSystem.mTurnBarAy.Length ; i++)
+				mSystem.mTurnBarAy[i].InMap(mPrize, Timer);
+		}
+	}
+	//------------------------------------------------
+	private void TurnToColor()
+	{
+		if(mCoin == OfflineRule.eCoinKind.Color7)
+			mSystem.mTurn777.ChangeToColor();
+		else
+		{
+			for(int i = 0 ; i < mSystem.mTurnBarAy.Length ; i++)
+				mSystem.mTurnBarAy[i].ChangeToColor();
+		}
 	}
 	//------------------------------------------------
 	// 分數加進錢, 記錄這局
 	private void AddScore()
 	{
 		GameData.AddData((int)MenuObjNameConst.eRecord.Gmoney, mWinScore, true);
+		GameData.AddData((int)MenuObjNameConst.eRecord.CumulativeScore, mWinScore - cRoundCost, true);
 		GameData.SetData2((int)MenuObjNameConst.eRecord.TotalScore, GameData.GetData2((int)MenuObjNameConst.eRecord.TotalScore) + mWinScore, true);
 		GameData.AddData((int)MenuObjNameConst.eRecord.GetPrizeCount, 1, true);
 		if(mPrize != OfflineRule.ePrizeKind.Line)
@@ -277,6 +420,12 @@ public class OfflineMachine : MonoBehaviour
 	private void RoundEnd()
 	{
 		mSystem.mCoinOut.Visible = false;
+		mSystem.mCoinRain.Visible = false;
+		GameObjectActive.SetActive(mSystem.mTurnDiamond, false);
+		GameObjectActive.SetActive(mSystem.mBinGoDiamond, false);
+		mSystem.mTurn777.OutMap();
+		for(int i = 0 ; i < mSystem.mTurnBarAy.Length ; i++)
+			mSystem.mTurnBarAy[i].OutMap();
 		mIsRun = false;
 	}
 	//----------------------------------------------------------------------------------

@@ -1,4 +1,5 @@
 using System;
+using System.Reflection;
 using UnityEngine;
 using Xunit;
 
@@ -11,6 +12,53 @@ public class RoundTests : GameTest
 	{
 		Game.Send("ButtonSpinEvent", "OnMouseDown");
 		Game.Send("ButtonSpinEvent", "OnMouseUp");
+	}
+
+	// The machine's coin-mode counters as rounds before would have left them.
+	static void SetCounter(OfflineSystem sys, string field, object value)
+	{
+		typeof(OfflineMachine).GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(sys.mMachine, value);
+	}
+
+	// The bar counter at its turn in the top mode: the next round gets a ColorBar coin.
+	static void ColorBarNext(OfflineSystem sys)
+	{
+		SetCounter(sys, "mNowBarMode", OfflineRule.eCoinMode.Lv4);
+		SetCounter(sys, "mAddBarCount", 5);
+		SetCounter(sys, "mCheckBarCount", 5);
+		SetCounter(sys, "mAdd7Count", 0);
+	}
+
+	// A round from Spin to its end (its coins no longer come out), with coins enough that no money achievement pays
+	// into it; tells whether a turner came in, and what the round paid.
+	internal static bool PlayRound(OfflineSystem sys, out int win)
+	{
+		GameData.SetData(27, 10000, false);
+		int money = GameData.Gmoney - OfflineMachine.cRoundCost;
+		Spin();
+		Game.Wait(1);
+		bool turner = sys.mTurn777.transform.position.Equals(OfflineObjInSet.Turn777In) || sys.mTurnBarAy[0].transform.position.Equals(OfflineObjInSet.TurnBarIn);
+		Game.Wait(16);
+		while (sys.mCoinOut.Visible)
+			Game.Wait(1);
+		win = GameData.Gmoney - money;
+		return turner;
+	}
+
+	// Plays ColorBar rounds until one goes into GiBau or not, as asked; gives what its board pays and what it paid.
+	static int PlayColorBarRounds(OfflineSystem sys, bool gibau, out int win)
+	{
+		for (int rounds = 1; ; rounds++)
+		{
+			Assert.True(rounds < 40);
+			int streaks = GameData.EnterStreakTime, bar1 = GameData.All1Bar, bar2 = GameData.All2Bar, all = GameData.NoOfAllWin;
+			ColorBarNext(sys);
+			Assert.True(PlayRound(sys, out win));
+			Assert.Equal(all + 1, GameData.NoOfAllWin);
+			OfflineRule.ePrizeKind bar = GameData.All1Bar > bar1 ? OfflineRule.ePrizeKind.Bar1 : GameData.All2Bar > bar2 ? OfflineRule.ePrizeKind.Bar2 : OfflineRule.ePrizeKind.Bar3;
+			if ((GameData.EnterStreakTime > streaks) == gibau)
+				return sys.mRule.GetBigPrizeRate(bar);
+		}
 	}
 
 	// The fruit each wheel shows: the wheel stands on a whole step, and the face in front is 7 steps on.
@@ -45,6 +93,9 @@ public class RoundTests : GameTest
 	{
 		OfflineSystem sys = ToSlot();
 		GSystemData.sIsCanGetCoin = false;		// no free coins while the money is counted
+		SetCounter(sys, "mCheck7Count", -1);	// and no colour coin: these are plain rounds
+		SetCounter(sys, "mCheckBarCount", -1);
+		GameData.SetData(27, 10000, false);		// past the money achievements, which would pay into it
 		bool won = false, lost = false;
 		for (int round = 1; round <= 40 && !(won && lost); round++)
 		{
@@ -99,6 +150,68 @@ public class RoundTests : GameTest
 		sys.mMisson.mOfflineMissionMenuFu.ClosePhotoUI();
 		Spin();
 		Assert.Equal(2, GameData.TotalGamesPlayed);
+		NoScriptErrors();
+	}
+
+	[Fact]
+	public void AColourCoinRoundTurnsTheBarTurnersAndPaysItsBigPrize()
+	{
+		OfflineSystem sys = ToSlot();
+		GSystemData.sIsCanGetCoin = false;
+		int win;
+		Assert.Equal(PlayColorBarRounds(sys, false, out win), win);
+		GSystemData.sIsCanGetCoin = true;
+		Assert.Equal(OfflineObjInSet.Turn777Out, sys.mTurnBarAy[0].transform.position);
+		// the lightnings run all their pictures for the colour coin
+		RunPic light = sys.mMachine.transform.FindChild("SlotBody/Lightning2").GetComponent<RunPic>();
+		Assert.True(light.mIsRun);
+		Assert.Equal(new[] { 0, 9 }, new int[] { light.mStartRunIndex, light.mFinalRunIndex });
+		NoScriptErrors();
+	}
+
+	[Fact]
+	public void AColourWinGoesIntoGiBauThatContinuesThenEndsAndIsCounted()
+	{
+		OfflineSystem sys = ToSlot();
+		GSystemData.sIsCanGetCoin = false;
+		int win;
+		int rate = PlayColorBarRounds(sys, true, out win);
+		GSystemData.sIsCanGetCoin = true;
+		Assert.Equal(1, GameData.EnterStreakTime);
+		Assert.Equal(GameData.TotalStreak, GameData.LongestStreak);
+		// each continue added a prize to the board's pay, and the whole win was paid at the end (with the prizes of
+		// the streak achievements that it finished)
+		Assert.True(GameData.TotalStreak >= 1);
+		Assert.True(GameData.HighSingleTotalStreak > rate);
+		Assert.InRange(win - GameData.HighSingleTotalStreak, 0, 5);
+		Assert.False(sys.mTextGiBau.Visible);
+		NoScriptErrors();
+	}
+
+	[Fact]
+	public void ARoundThatFinishesTheEasyMissionsShowsTheCompletedHintUntilItIsClosed()
+	{
+		OfflineSystem sys = ToSlot();
+		// easy missions of which one counts the coins bet (CumulativeAmountOfGiBo, 31)
+		MisPlayerPrefsStruct mis = GameData.MisData.GetLink_MisPrefs();
+		for (int i = 0; (mis.EazySubMis_1.Var_ID == 31) == (mis.EazySubMis_2.Var_ID == 31); i++)
+		{
+			Assert.True(i < 100);
+			MisMgr.Refresh_MisPage(MisMgr.eRefreshKind.GameScene_MisUi);
+		}
+		SubMisStatusStruct bet = mis.EazySubMis_1.Var_ID == 31 ? mis.EazySubMis_1 : mis.EazySubMis_2;
+		SubMisStatusStruct other = mis.EazySubMis_1.Var_ID == 31 ? mis.EazySubMis_2 : mis.EazySubMis_1;
+		// the other done, the bet one round short
+		GameData.SetData(other.Var_ID, other.ValueOnRefresh + other.Need, true);
+		GameData.SetData(31, bet.ValueOnRefresh + bet.Need - OfflineMachine.cRoundCost, true);
+		UIPanelManager missionUI = sys.mMisson.GetComponent<UIPanelManager>();
+		Assert.Equal(0, mis.bEazyMisComplish);
+		Assert.Null(missionUI.CurrentPanel);
+		Spin();
+		Assert.Equal(1, mis.bEazyMisComplish);
+		Assert.Equal("3", missionUI.CurrentPanel);
+		Game.Send("OfflineMissionMenuFu", "CloseCompleteMission");
+		Assert.Null(missionUI.CurrentPanel);
 		NoScriptErrors();
 	}
 }
