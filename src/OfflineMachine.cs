@@ -340,7 +340,6 @@ public class OfflineMachine : MonoBehaviour
 		if(Streak > GameData.LongestStreak)
 			GameData.SetData((int)MenuObjNameConst.eRecord.LongestStreak, Streak, true);
 		GameData.SetData((int)MenuObjNameConst.eRecord.HighSingleTotalStreak, mWinScore, false);
-		mSystem.mTextGiBau.ZoomOut();
 		mSystem.mTextGiBau.Visible = false;
 		mSystem.mContinueText.Visible = false;
 		mSystem.mTextAddGetScore.Visible = false;
