@@ -412,12 +412,12 @@ public class OfflineMachine : MonoBehaviour
 				GameData.AddData((int)MenuObjNameConst.eRecord.AmountOfDiamondPrize, mWinScore, true);
 			}
 		}
-		GameData.SetData((int)MenuObjNameConst.eRecord.PaybackRate, (int)(GameData.GetData2((int)MenuObjNameConst.eRecord.TotalScore) * 100 / GameData.CumulativeAmountOfGiBo), true);
 		mSystem.mTimeEventMgr.AddEvent(OfflineTimeConst.mShowCoinTimer, new TimeEventMgr.NoValue(RoundEnd));
 	}
 	//------------------------------------------------
 	private void RoundEnd()
 	{
+		GameData.SetData((int)MenuObjNameConst.eRecord.PaybackRate, (int)(GameData.GetData2((int)MenuObjNameConst.eRecord.TotalScore) * 100 / GameData.CumulativeAmountOfGiBo), true);
 		mSystem.mCoinOut.Visible = false;
 		mSystem.mCoinRain.Visible = false;
 		GameObjectActive.SetActive(mSystem.mTurnDiamond, false);

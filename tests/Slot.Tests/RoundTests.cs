@@ -113,6 +113,7 @@ public class RoundTests : GameTest
 			Assert.Equal(money - OfflineMachine.cRoundCost + win, GameData.Gmoney);
 			Assert.Equal(total + win, GameData.GetData2(29));
 			Assert.Equal(prizes + (win > 0 ? 1 : 0), GameData.GetPrizeCount);
+			Assert.Equal((int)(GameData.GetData2(29) * 100 / GameData.CumulativeAmountOfGiBo), GameData.PaybackRate);
 			won |= win > 0;
 			lost |= win == 0;
 		}
