@@ -534,6 +534,8 @@ public static class GameData
 			case 35: 	int oldStreak = GetData(35);
 				if(oldStreak < value)
 					mHighSingleTotalStreak = value;	
+				else
+					value = oldStreak;
 				break;
 			case 36:	sAdPressFrequency = value;		break;
 
@@ -549,6 +551,7 @@ public static class GameData
 			MisMgr.CheckMission(s);
 			
 			OfflineAchieveManger.DataChange((MenuObjNameConst.eRecord)(byte)s);
+			GameDataEventManger.DataChange((MenuObjNameConst.eRecord)(byte)s );
 		}
 		else if(s>=1000 && s <2000)
 		{
@@ -571,9 +574,6 @@ public static class GameData
 				mLuckObject.SaveLuckObjectCountToLocal();
 			}
 		}
-		
-
-		GameDataEventManger.DataChange((MenuObjNameConst.eRecord)(byte)s );
 	}
 	
 	public static void SetData2(int ID , long Value , bool IsSave)
@@ -643,6 +643,7 @@ public static class GameData
 		PlayerPreFunction.SetValue(3 , mLongestStreak);
 		PlayerPreFunction.SetValue(4 , mTotalGamesPlayed);
 		PlayerPreFunction.SetValue(6 , mAllWinCount);			
+		PlayerPreFunction.SetValue(7 , mAllDiamondCount);
 		PlayerPreFunction.SetValue(8 , mTotalDiamondScore);			        
 		
 		
@@ -729,6 +730,7 @@ public static class GameData
 		mLongestStreak = PlayerPreFunction.GetIntValue(3);
 		mTotalGamesPlayed = PlayerPreFunction.GetIntValue(4);
 		mAllWinCount = PlayerPreFunction.GetIntValue(6);
+		mAllDiamondCount = PlayerPreFunction.GetIntValue(7);
 		mTotalDiamondScore = PlayerPreFunction.GetIntValue(8);
 		mTrunCountData.mAllCherry = PlayerPreFunction.GetIntValue(9);
 		mTrunCountData.mAllOrange = PlayerPreFunction.GetIntValue(10);

@@ -22,6 +22,7 @@ public class OfflineAchieveContactGC : MonoBehaviour {
 		if(!GameCenterBinding.isPlayerAuthenticated())	return;
 		
 		mGameCenter.getAchievements();
+        GameCenterManager.achievementsLoaded -= LoadAchieveData;
         GameCenterManager.achievementsLoaded += LoadAchieveData;
 	}
 	public void LoadAchieveData(System.Collections.Generic.List<GameCenterAchievement> achievementMetadata){

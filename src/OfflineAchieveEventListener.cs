@@ -12,7 +12,7 @@ public class OfflineAchieveEventListener : MonoBehaviour {
 		OfflineAchieveManger.AchieveTotalScore+=AchieveTotalScore;
 		OfflineAchieveManger.AchieveAllCherry+=AchieveAllCherry;
 		OfflineAchieveManger.AchieveAllOrange+=AchieveAllOrange;
-		OfflineAchieveManger.AchieveAllBell+=AchieveAllMelon;
+		OfflineAchieveManger.AchieveAllBell+=AchieveAllBell;
 		OfflineAchieveManger.AchieveAllMelon+=AchieveAllMelon;
 		OfflineAchieveManger.AchieveAll1Bar+=AchieveAll1Bar;
 		OfflineAchieveManger.AchieveAll2Bar+=AchieveAll2Bar;
@@ -26,7 +26,8 @@ public class OfflineAchieveEventListener : MonoBehaviour {
 		OfflineAchieveManger.AchieveTotaltimescompletedthemission+=AchieveTotaltimescompletedthemission;
 		OfflineAchieveManger.AchieveGetPrizeCount+=AchieveGetPrizeCount;
 		OfflineAchieveManger.AchieveGmoney+=AchieveGmoney;
-
+	}
+	void OnDestroy () {
 		onDisable();
 	}
 	//消除改變行為
@@ -38,7 +39,7 @@ public class OfflineAchieveEventListener : MonoBehaviour {
 		OfflineAchieveManger.AchieveTotalScore-=AchieveTotalScore;
 		OfflineAchieveManger.AchieveAllCherry-=AchieveAllCherry;
 		OfflineAchieveManger.AchieveAllOrange-=AchieveAllOrange;
-		OfflineAchieveManger.AchieveAllBell-=AchieveAllMelon;
+		OfflineAchieveManger.AchieveAllBell-=AchieveAllBell;
 		OfflineAchieveManger.AchieveAllMelon-=AchieveAllMelon;
 		OfflineAchieveManger.AchieveAll1Bar-=AchieveAll1Bar;
 		OfflineAchieveManger.AchieveAll2Bar-=AchieveAll2Bar;

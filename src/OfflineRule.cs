@@ -815,6 +815,7 @@ public class OfflineRule : MonoBehaviour
 		mFirstDiaIndexAy[0] = -1;
 		mFirstDiaIndexAy[1] = -1;
 		mSoundKind = 0;
+		mIsAllFruit = true;
 		
 		for (int i=0;i<9;i++)
 		{
@@ -1378,7 +1379,7 @@ public class OfflineRule : MonoBehaviour
 	
 	private void CheckGirdLight_Fruit(ref byte[] MarkAy)
 	{
-		for (int i=0;i<8;i++)
+		for (int i=0;i<9;i++)
 		{
 			Mark.Is(ref MarkAy,i+8,true);
 		}

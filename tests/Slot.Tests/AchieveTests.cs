@@ -1,3 +1,5 @@
+using System;
+using System.IO;
 using UnityEngine;
 using Xunit;
 
@@ -42,5 +44,24 @@ public class AchieveTests : GameTest
 		Assert.True(GameData.AchievementBool[11]);
 		Assert.False(GameData.AchievementBool[12]);
 		NoScriptErrors();
+	}
+
+	[Fact]
+	public void TheStartsListenerHearsEachAchievementEventOnItsOwnHandler()
+	{
+		ToMenu();
+		TextWriter stdout = Console.Out;
+		StringWriter output = new StringWriter();
+		Console.SetOut(output);
+		try
+		{
+			GameData.SetData(11, 1, false);		// AllBell
+		}
+		finally
+		{
+			Console.SetOut(stdout);
+		}
+		Assert.Contains("AchieveAllBell Change", output.ToString());
+		Assert.DoesNotContain("AchieveAllMelon Change", output.ToString());
 	}
 }

@@ -19,6 +19,7 @@ public class PlayerDataTests : GameTest
 		GameData.AddData(4, 3, false);
 		int luck = GameData.GetData(2005);
 		GameData.AddData(2005, 2, false);
+		GameData.AddData(7, 2, false);		// NoOfDiamondPrize
 		Assert.Equal(10, GameData.TotalGamesPlayed);
 		int money = GameData.Gmoney;
 		SaveAndRestart();
@@ -26,6 +27,12 @@ public class PlayerDataTests : GameTest
 		Assert.Equal(money, GameData.GetData(27));
 		Assert.Equal(luck + 2, GameData.GetData(2005));
 		Assert.Equal(luck + 2, new LuckObject().getLuckObjectCount(5));  // what a new process loads
+		Assert.Equal(2, PlayerPreFunction.GetIntValue(7));	// NoOfDiamondPrize, as a new process loads it
+		GameData.SetData(35, 50, true);		// HighSingleTotalStreak keeps the highest, in the saved data too
+		GameData.SetData(35, 20, true);
+		Restart();
+		ToMenu();
+		Assert.Equal(50, GameData.GetData(35));
 
 		GameData.DeletAllLocalData();
 		Restart();

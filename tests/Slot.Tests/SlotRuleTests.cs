@@ -69,6 +69,8 @@ public class SlotRuleTests : GameTest
 		// middle line of red sevens: its line, its three grids and the red-7 sound
 		Assert.Equal(new byte[] { 2, 0x38, 0 }, rule.GetLineAndGirdLightMark(Grid(Fruit.Orange, Fruit.Grapes, Fruit.Orange, Fruit.Red7, Fruit.Red7, Fruit.Red7, Fruit.Grapes, Fruit.Orange, Fruit.Watermelon), ref sound));
 		Assert.Equal(2, sound);
+		// only fruits: the diagonal of oranges and all nine grids
+		Assert.Equal(new byte[] { 0x40, 0xFF, 1 }, rule.GetLineAndGirdLightMark(Grid(Fruit.Orange, Fruit.Grapes, Fruit.Clock, Fruit.Watermelon, Fruit.Orange, Fruit.Grapes, Fruit.Clock, Fruit.Watermelon, Fruit.Orange), ref sound));
 	}
 
 	[Fact]
