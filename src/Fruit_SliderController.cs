@@ -92,7 +92,7 @@ public class Fruit_SliderController : MonoBehaviour
                 Right = SetRangeStar + SetRangeSize / 2;
                 break;
             case 1: //上
-                this.transform.eulerAngles = new Vector3(this.transform.localRotation.x, this.transform.localRotation.y, 90);
+                this.transform.eulerAngles = new Vector3(this.transform.eulerAngles.x, this.transform.eulerAngles.y, 90);
                 goto case 0;
             case 2: //右
                 mSlider.Value = 1;
@@ -103,7 +103,7 @@ public class Fruit_SliderController : MonoBehaviour
                 Right = 100 - (SetRangeStar - SetRangeSize / 2);
                 break;
             case 3: //下
-                this.transform.eulerAngles = new Vector3(this.transform.localRotation.x, this.transform.localRotation.y, 90);
+                this.transform.eulerAngles = new Vector3(this.transform.eulerAngles.x, this.transform.eulerAngles.y, 90);
                 goto case 2;
             default:
                 goto case 0;

@@ -114,17 +114,17 @@ public class MoveScript : MonoBehaviour
 									(endScale.z-StartScale.z)/dotime);
 									
 			//決定方向
-			if(defScale.x>1)
+			if(defScale.x>0)
 				SizeX = true;
 			else
 				SizeX = false;
 			
-			if(defScale.y>1)
+			if(defScale.y>0)
 				SizeY = true;
 			else
 				SizeY = false;
 			
-			if(defScale.z>1)
+			if(defScale.z>0)
 				SizeZ = true;
 			else
 				SizeZ = false;

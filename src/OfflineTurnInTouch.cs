@@ -56,6 +56,7 @@ public class OfflineTurnInTouch : MonoBehaviour
 		mIsDown			= false;
 		mIsReturn		= true;
 		mFixValue		= mDownValue - mNowValue;
+		mAddTimer		= mReturnTimer;
 	}
 	// --------------------------------
 	public void OnTouchMove(Vector2 Position)

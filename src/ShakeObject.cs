@@ -29,6 +29,7 @@ public class ShakeObject : MonoBehaviour
 	
 	private bool	mIsTurn;			//動畫正/逆
 	private bool	mIsNegative;		//第0->1/第1->0
+	private bool	mIsStart;			//已記下原始坐標
 	
 	void Start() 
 	{
@@ -40,7 +41,8 @@ public class ShakeObject : MonoBehaviour
 		if(mIsRun==false)
 			return;
 		
-		if(mPrimitive.x==0 && mPrimitive.y==0 && mPrimitive.z==0){
+		if(mIsStart==false){
+			mIsStart		= true;
 			mIsTurn			= false;
 			mIsNegative		= false;
 			mNowPower		= mPower;
@@ -68,6 +70,7 @@ public class ShakeObject : MonoBehaviour
 						mIsRun			= false;
 						mNowPower		= 0;
 						mPrimitive 		= new Vector3(0,0,0);
+						mIsStart		= false;
 					}
 				}
 			}
@@ -95,6 +98,7 @@ public class ShakeObject : MonoBehaviour
 					mIsRun			= false;
 					mNowPower		= 0;
 					mPrimitive 		= new Vector3(0,0,0);
+					mIsStart		= false;
 				}
 			}
 		}
@@ -111,10 +115,10 @@ public class ShakeObject : MonoBehaviour
 		//改方向
 		switch(mMode){
 		case eMode.Horizontal:
-			NewPosition.y += mNowPower * mAddTimer / mRunTimer;
+			NewPosition.x += mNowPower * mAddTimer / mRunTimer;
 			break;
 		case eMode.Vertical:
-			NewPosition.x += mNowPower * mAddTimer / mRunTimer;
+			NewPosition.y += mNowPower * mAddTimer / mRunTimer;
 			break;
 		case eMode.Distance:
 			NewPosition.z += mNowPower * mAddTimer / mRunTimer;

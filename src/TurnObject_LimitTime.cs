@@ -34,7 +34,7 @@ public class TurnObject_LimitTime : TurnObject
 		if(mRunTimer<mLimitTimer)
 			return ;
 		
-		mIsTurn			= true;
+		mIsTurn			= false;
 		float	Angle		 = 360f / mTurnOneTimer * (mLimitTimer % mTurnOneTimer);
 		Vector3	AngleChange	 = mOldRotation;
 		
@@ -62,5 +62,7 @@ public class TurnObject_LimitTime : TurnObject
 		}
 		
 		transform.eulerAngles = AngleChange;
+		if(mFinishFun!=null)
+			mFinishFun();
 	}
 }

@@ -45,7 +45,7 @@ public class showGetMoneyAnimation : MonoBehaviour
 
 	public void StartAnimation(Vector3 StartV)
 	{
-		if (mReadyShowObCount > cMaxShow)
+		if (mReadyShowObCount >= cMaxShow)
 		{
 			return;
 		}

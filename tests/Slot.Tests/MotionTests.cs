@@ -30,7 +30,7 @@ public class MotionTests : GameTest
 		move.delaytime = 0.2f;
 		move.dotime = 0.5f;
 		move.endpos = new Vector3(30, 0, -6);
-		move.endScale = new Vector3(2, 2, 2);
+		move.endScale = new Vector3(1.4f, 1.4f, 1.4f);		// grows by less than one a second
 		move.Alpha = 0;
 		MoveObject slide = Thing("Slide", Vector3.zero).AddComponent<MoveObject>();
 		slide.mStartPoint = new Vector3(0, 10, 0);
@@ -53,10 +53,11 @@ public class MotionTests : GameTest
 		Near(new Vector3(0, 15, 0), slide.transform.position);
 		Near(new Vector3(2, 2, 2), zoom.transform.localScale);
 		Assert.InRange(move.transform.localPosition.x, 1, 29);
-		Assert.NotEqual(home.y, shake.transform.position.y);
+		Assert.InRange(move.transform.localScale.x, 1.1f, 1.35f);
+		Assert.NotEqual(home.x, shake.transform.position.x);
 		Game.Wait(1);
 		Near(new Vector3(30, 0, -6), move.transform.localPosition);
-		Near(new Vector3(2, 2, 2), move.transform.localScale);
+		Near(new Vector3(1.4f, 1.4f, 1.4f), move.transform.localScale);
 		Assert.Equal(0, move.renderer.material.color.a);
 		Near(new Vector3(0, 20, 0), slide.transform.position);
 		Assert.False(slide.mIsMove);

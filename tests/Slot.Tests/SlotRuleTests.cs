@@ -185,6 +185,18 @@ public class SlotRuleTests : GameTest
 		Game.Wait(1.1f);
 		Assert.Equal(1, runs);
 		Assert.False(touch.mCanRun);
+		// a hold of more than a second, let go, turns the wheel back in one second
+		Transform wheel = sys.mMachine.transform.FindChild("SlotBody/SlotWheel3");
+		float at = wheel.eulerAngles.x;
+		touch.mCanRun = true;
+		touch.OnTouchDown(new Vector2(0, 100));
+		touch.OnTouchMove(new Vector2(0, 70));
+		Game.Wait(1.5f);
+		touch.OnTouchUp(new Vector2(0, 70));
+		Game.Wait(0.5f);
+		Assert.Equal(at + 15, wheel.eulerAngles.x, 1);
+		Game.Wait(0.6f);
+		Assert.Equal(at, wheel.eulerAngles.x, 1);
 		sys.mLoaction.mSharkNeedPower = GOfflineConst.cShrarkNeedPower;
 		sys.mLoaction.OnShake = () => shakes++;
 		Game.Wait(1.1f);
