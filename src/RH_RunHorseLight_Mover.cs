@@ -65,9 +65,9 @@ public class RunHorseLight_Mover : MonoBehaviour
             case HorseStatus.HeartBeat:// 跑光 Smaller - bigger 中 ...( bigger ( Smaller ))   x N...
                     break;
             case HorseStatus.HeartBigger:// 跑光心跳覆蓋（變大）中...
-                    if (BecomeBigDurring - Time.deltaTime > 0)
+                    if (countDown_BecomeBigDurring - Time.deltaTime > 0)
                     {
-                        BecomeBigDurring -= Time.deltaTime;
+                        countDown_BecomeBigDurring -= Time.deltaTime;
                         Scale_Target.transform.localScale += BecomeBigSpeed_V * Time.deltaTime;
                     }
                     else
@@ -78,7 +78,7 @@ public class RunHorseLight_Mover : MonoBehaviour
 
                     break;
             case HorseStatus.HeartSmaller:      // 跑光心跳覆蓋（變小）中...
-                                       if (countDown_BecomeSmallDurring - Time.deltaTime > 1 - (BecomeSmallDurring * DoBigOnSmalling) )
+                                       if (countDown_BecomeSmallDurring - Time.deltaTime > BecomeSmallDurring - (BecomeSmallDurring * DoBigOnSmalling) )
                                        {
                                            countDown_BecomeSmallDurring -= Time.deltaTime;
                                            Scale_Target.transform.localScale += BecomeSmallSpeed_V * Time.deltaTime;
@@ -157,6 +157,8 @@ public class RunHorseLight_Mover : MonoBehaviour
         }
 
 
+        Mover_Kind = iMsgKind;
+        CallBackFun = tp_callBack;
         From_Scale = tp_From;
         To_Scale = tp_To;
         BecomeBigDurring = tp_BecomeBigDurring;

@@ -64,9 +64,9 @@ public class RunHorseLight_Mover_2 : MonoBehaviour
             case HorseStatus.HeartBeat:// 跑光 Smaller - bigger 中 ...( bigger ( Smaller ))   x N...
                 break;
             case HorseStatus.HeartBigger:// 跑光心跳覆蓋（變大）中...
-                if (BecomeBigDurring - Time.deltaTime > 0)
+                if (countDown_BecomeBigDurring - Time.deltaTime > 0)
                 {
-                    BecomeBigDurring -= Time.deltaTime;
+                    countDown_BecomeBigDurring -= Time.deltaTime;
                     transform.localScale += BecomeBigSpeed_V * Time.deltaTime;
                 }
                 else
@@ -77,7 +77,7 @@ public class RunHorseLight_Mover_2 : MonoBehaviour
 
                 break;
             case HorseStatus.HeartSmaller:      // 跑光心跳覆蓋（變小）中...
-                if (countDown_BecomeSmallDurring - Time.deltaTime > 1 - (BecomeSmallDurring * DoBigOnSmalling))
+                if (countDown_BecomeSmallDurring - Time.deltaTime > BecomeSmallDurring - (BecomeSmallDurring * DoBigOnSmalling))
                 {
                     countDown_BecomeSmallDurring -= Time.deltaTime;
                     transform.localScale += BecomeSmallSpeed_V * Time.deltaTime;

@@ -36,6 +36,20 @@ public class RunHorseTests : GameTest
 		Assert.InRange(Frames(() => mis.position.x <= StopX + 0.01f), 10, 20);
 		Assert.InRange(Frames(() => light.localScale.x > 1f), 1, 10);				// the mission button's light beats
 		Assert.InRange(Frames(() => mis.position.x <= EndX + 0.01f), 20, 80);
+		// a heartbeat of two: each beat grows for its time and shrinks for its share of its time, then it calls back
+		Transform item = ach.FindChild("RHMsg_LuckyItem");
+		string done = "";
+		ach.GetComponent<RunHorseLight_Mover>().Scale_HeartBeat(eMsgStructKind.Ach, 0, new Vector3(1, 1, 1), new Vector3(2, 2, 2), 0.3f, 0.6f, 0.5f, 2,
+			(kind, status) => done = kind + "/" + status);
+		Game.Wait(0.2f);
+		Assert.Equal(1.67f, item.localScale.x, 0.05);		// grows: 0.2 s of 0.3 s
+		Game.Wait(0.3f);
+		Assert.Equal(1.72f, item.localScale.x, 0.05);		// shrinks: 1/6 s of 0.6 s
+		Game.Wait(0.3f);
+		Assert.Equal(1.56f, item.localScale.x, 0.05);		// the second beat grows
+		Game.Wait(0.6f);
+		Assert.Equal(1f, item.localScale.x, 0.01);
+		Assert.Equal("2/4", done);		// Ach, Dismiss
 		NoScriptErrors();
 	}
 }
