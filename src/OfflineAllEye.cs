@@ -395,17 +395,19 @@ public class OfflineAllEye : AnimaPlay
 	{
 		set	{
 			// 關閉紅暈
-			GameObjectActive.SetActive(mLightHalo, false);
+			if(mLightHalo != null)
+				GameObjectActive.SetActive(mLightHalo, false);
 			if(value)
 			{	// 恢復
 				GameObjectActive.SetActive(mBlueLight, mTmpSaveVisible.mBlueLight);
 				GameObjectActive.SetActive(mBlueWordAy[0], mTmpSaveVisible.mBlueWord);
-				GameObjectActive.SetActive(mBlueWordAy[1], mTmpSaveVisible.mBlueWord);		
+				GameObjectActive.SetActive(mBlueWordAy[1], mTmpSaveVisible.mBlueWord2);		
 			}
 			else
 			{	// 記錄並關閉
 				mTmpSaveVisible.mBlueLight = mBlueLight.gameObject.active;
 				mTmpSaveVisible.mBlueWord = mBlueWordAy[0].gameObject.active;
+				mTmpSaveVisible.mBlueWord2 = mBlueWordAy[1].gameObject.active;
 				GameObjectActive.SetActive(mBlueLight, false);
 				GameObjectActive.SetActive(mBlueWordAy[0], false);
 				GameObjectActive.SetActive(mBlueWordAy[1], false);

@@ -5,6 +5,8 @@ public struct TTmpSaveEyeVisibleType
 	public bool mBlueLight;
 
 	public bool mBlueWord;
+
+	public bool mBlueWord2;
 }
 
 public struct TimeEventType

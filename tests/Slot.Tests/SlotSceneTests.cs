@@ -48,6 +48,13 @@ public class SlotSceneTests : GameTest
 		Assert.Equal(0, fired);
 		Game.Wait(0.2f);
 		Assert.Equal(1, fired);
+		// the eye at Lv4 shows the 7 word; hidden and restored for a scene change, it shows that word alone again
+		OfflineAllEye eye = sys.mMachine.transform.FindChild("SlotBody/AllEye").GetComponent<OfflineAllEye>();
+		eye.LevelChange(2, 3, OfflineAllEye.eWordKind.Word7);
+		Game.Wait(1.1f);
+		eye.VisibleOneTime = false;
+		eye.VisibleOneTime = true;
+		Assert.Equal(new[] { false, true }, new[] { eye.transform.FindChild("EyeWord1").gameObject.active, eye.transform.FindChild("EyeWord2").gameObject.active });
 		NoScriptErrors();
 	}
 
