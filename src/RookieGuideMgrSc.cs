@@ -98,6 +98,8 @@ public class RookieGuideMgrSc : MonoBehaviour
 
     private void PlayFixedSound()
     {
+        if (mSlot_FunctionMgr_EZ == null)
+            return;
         mSlot_FunctionMgr_EZ._PlaySoundEffect(1);
         mSlot_FunctionMgr_EZ._PlaySoundEffect(2);
         mSlot_FunctionMgr_EZ._PlaySoundEffect(3);

@@ -52,6 +52,12 @@ public class RookieGuideTests : GameTest
 		Assert.False(pages.gameObject.active);
 		Assert.Equal(1, GameData.sShowEducation);
 		Assert.True(GameData.BtnCanTouch);
+		// the menu's guide paged where the function manager is absent (its Start allows it): no sound, no error
+		new GameObject("MenuGuide").AddComponent<RookieGuideMgrSc>();
+		Game.Wait(0.1f);
+		Game.Send("MenuGuide", "Begin");
+		Game.Send("MenuGuide", "Up");
+		Game.Send("MenuGuide", "Down");
 		NoScriptErrors();
 	}
 }
