@@ -100,6 +100,7 @@ public class BaseButton	: MonoBehaviour
 		if(mOnMouseUp!=null)
 			mOnMouseUp();
 		
-		transform.parent.animation.Play(mUpAnimaName);
+		if(mIsLockBtn==false)
+			transform.parent.animation.Play(mUpAnimaName);
 	}
 }

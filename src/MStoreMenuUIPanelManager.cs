@@ -45,6 +45,7 @@ public class MStoreMenuUIPanelManager : MonoBehaviour {
 			SlotConst.SetBtn(UnityEngine.GameObject.Find("dc_superslot_index_btn_money").transform,eBtnInfo.CoinBtnWithAdMob_MenuScene);
 			
 			ShowMoney();
+			GameDataEventManger.GmoneyChange -= ShowMoney;
 			GameDataEventManger.GmoneyChange += ShowMoney;
 		}else{
 			Transform aTransform = UnityEngine.GameObject.Find("MainBackGroup").transform.FindChild("dc_superslot_index_btn_back2");
@@ -96,6 +97,7 @@ public class MStoreMenuUIPanelManager : MonoBehaviour {
 			};
 			
 			ShowMoney();
+			GameDataEventManger.GmoneyChange -= ShowMoney;
 			GameDataEventManger.GmoneyChange += ShowMoney;
 		}
 		
@@ -344,6 +346,7 @@ public class MStoreMenuUIPanelManager : MonoBehaviour {
 			SlotConst.SetBtn(UnityEngine.GameObject.Find("dc_superslot_index_btn_money").transform,eBtnInfo.CoinBtnWithAdMob_MenuScene);
 			
 			ShowMoney();
+			GameDataEventManger.GmoneyChange -= ShowMoney;
 			GameDataEventManger.GmoneyChange += ShowMoney;
 		}else{
 			Transform aTransform = UnityEngine.GameObject.Find("MainBackGroup").transform.FindChild("dc_superslot_index_btn_back2");

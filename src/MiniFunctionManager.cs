@@ -41,7 +41,8 @@ public class MiniFunctionManager : MonoBehaviour
         int nowVal = 0;
         if (nowtext != string.Empty)
         {
-            nowVal = int.Parse(nowtext);
+            if (!int.TryParse(nowtext, out nowVal))
+                return;
         }
         else
         {

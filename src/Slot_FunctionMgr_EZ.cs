@@ -1323,6 +1323,7 @@ public class Slot_FunctionMgr_EZ : MonoBehaviour
         }
         catch
         {
+            Debug.Log("GoRookieGuide error");
         }
         finally
         {
@@ -2176,7 +2177,7 @@ public class Slot_FunctionMgr_EZ : MonoBehaviour
             else
             {
                 int temGMoney = GameData.GetData(27);
-                if (cost < temGMoney)
+                if (cost <= temGMoney)
                 {
                     mUnLockBtn.Hide(false);
                     mUnLockBtn.Data = PageNum - 1;
