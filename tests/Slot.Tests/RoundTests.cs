@@ -51,6 +51,7 @@ public class RoundTests : GameTest
 		for (int rounds = 1; ; rounds++)
 		{
 			Assert.True(rounds < 40);
+			GameData.All1Bar = GameData.All2Bar = GameData.All3Bar = 0;	// no bar achievement's goal, which would pay into the win
 			int streaks = GameData.EnterStreakTime, bar1 = GameData.All1Bar, bar2 = GameData.All2Bar, all = GameData.NoOfAllWin;
 			ColorBarNext(sys);
 			Assert.True(PlayRound(sys, out win));
