@@ -1,5 +1,3 @@
-using System;
-using System.IO;
 using UnityEngine;
 using Xunit;
 
@@ -50,18 +48,8 @@ public class AchieveTests : GameTest
 	public void TheStartsListenerHearsEachAchievementEventOnItsOwnHandler()
 	{
 		ToMenu();
-		TextWriter stdout = Console.Out;
-		StringWriter output = new StringWriter();
-		Console.SetOut(output);
-		try
-		{
-			GameData.SetData(11, 1, false);		// AllBell
-		}
-		finally
-		{
-			Console.SetOut(stdout);
-		}
-		Assert.Contains("AchieveAllBell Change", output.ToString());
-		Assert.DoesNotContain("AchieveAllMelon Change", output.ToString());
+		GameData.SetData(11, 1, false);		// AllBell
+		Assert.Contains("AchieveAllBell Change", Output.ToString());
+		Assert.DoesNotContain("AchieveAllMelon Change", Output.ToString());
 	}
 }

@@ -7,16 +7,19 @@ using Xunit;
 [CollectionDefinition("Game", DisableParallelization = true)]
 public class GameCollection { }
 
-// Starts the game as the player does, with a player data folder of its own; the scripts' errors are kept to be checked.
+// Starts the game as the player does, with a player data folder of its own; the scripts' output and errors are kept to be checked.
 [Collection("Game")]
 public abstract class GameTest : IDisposable
 {
 	protected readonly string DataPath = Path.Combine(Path.GetTempPath(), "slot-test-" + Guid.NewGuid().ToString("N"));
+	protected readonly StringWriter Output = new StringWriter();
 	protected readonly StringWriter Errors = new StringWriter();
+	readonly TextWriter mOldOutput = Console.Out;
 	readonly TextWriter mOldError = Console.Error;
 
 	protected GameTest()
 	{
+		Console.SetOut(Output);
 		Console.SetError(Errors);
 		NewProcess();
 		Game.Start(DataPath);
@@ -71,6 +74,7 @@ public abstract class GameTest : IDisposable
 
 	public void Dispose()
 	{
+		Console.SetOut(mOldOutput);
 		Console.SetError(mOldError);
 		PlayerLoop.Reset();
 		if (Directory.Exists(DataPath))

@@ -1,5 +1,3 @@
-using System;
-using System.IO;
 using System.Text.RegularExpressions;
 using UnityEngine;
 using Xunit;
@@ -63,9 +61,6 @@ public class StoreTests : GameTest
 		int[] tools = new int[7];
 		for (int i = 0; i < 7; i++)
 			tools[i] = GameData.GetData(1000 + i);
-		TextWriter stdout = Console.Out;
-		StringWriter output = new StringWriter();
-		Console.SetOut(output);
 		GSystemData.sIsHami = true;
 		try
 		{
@@ -76,9 +71,8 @@ public class StoreTests : GameTest
 		finally
 		{
 			GSystemData.sIsHami = false;
-			Console.SetOut(stdout);
 		}
-		Assert.Equal(7, Regex.Matches(output.ToString(), @"Store: buy com\.lorletix\.game\.crazyslot\.\w+ x1: not paid").Count);
+		Assert.Equal(7, Regex.Matches(Output.ToString(), @"Store: buy com\.lorletix\.game\.crazyslot\.\w+ x1: not paid").Count);
 		Assert.Equal(money, GameData.Gmoney);
 		for (int i = 0; i < 7; i++)
 			Assert.Equal(tools[i], GameData.GetData(1000 + i));
@@ -96,9 +90,6 @@ public class StoreTests : GameTest
 		Assert.Equal(1, GameData.sGetMoneyTimeKind);
 		Assert.Equal(1, GameData.sLimitCoinKind);
 		Assert.Equal(2, GameObject.Find("StoreMenuUIPanelManager/BuyPage_4/dc_superslot_index_buy_btnbg_1_ee").GetComponent<UIStateToggleBtn>().StateNum);
-		TextWriter stdout = Console.Out;
-		StringWriter output = new StringWriter();
-		Console.SetOut(output);
 		GSystemData.sIsHami = true;
 		try
 		{
@@ -108,9 +99,8 @@ public class StoreTests : GameTest
 		finally
 		{
 			GSystemData.sIsHami = false;
-			Console.SetOut(stdout);
 		}
-		Assert.DoesNotContain("Store: buy", output.ToString());
+		Assert.DoesNotContain("Store: buy", Output.ToString());
 		NoScriptErrors();
 	}
 
