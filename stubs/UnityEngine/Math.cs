@@ -1,4 +1,4 @@
-// Stand-in for Unity's engine API: Vector2, Vector3, Quaternion, Color, Rect, Mathf, Random.
+// Stand-in for Unity's engine API: Vector2, Vector3, Color, Rect, Mathf, Random.
 using System;
 using System.Globalization;
 
@@ -33,29 +33,6 @@ namespace UnityEngine
 		public override string ToString()
 		{
 			return string.Format(CultureInfo.InvariantCulture, "({0:F1}, {1:F1}, {2:F1})", x, y, z);
-		}
-	}
-
-	public struct Quaternion
-	{
-		public float x;
-		public float y;
-		public float z;
-		public float w;
-
-		// Unity's order: z, then x, then y (degrees).
-		internal static Quaternion Euler(Vector3 e)
-		{
-			double d = Math.PI / 360.0;
-			double cx = Math.Cos(e.x * d), sx = Math.Sin(e.x * d);
-			double cy = Math.Cos(e.y * d), sy = Math.Sin(e.y * d);
-			double cz = Math.Cos(e.z * d), sz = Math.Sin(e.z * d);
-			Quaternion q;
-			q.x = (float)(cy * sx * cz + sy * cx * sz);
-			q.y = (float)(sy * cx * cz - cy * sx * sz);
-			q.z = (float)(cy * cx * sz - sy * sx * cz);
-			q.w = (float)(cy * cx * cz + sy * sx * sz);
-			return q;
 		}
 	}
 

@@ -38,8 +38,6 @@ namespace UnityEngine
 			set { mLocalEulerAngles = mParent == null ? value : value - mParent.eulerAngles; }
 		}
 
-		public Quaternion localRotation { get { return Quaternion.Euler(mLocalEulerAngles); } }
-
 		public Vector3 localScale
 		{
 			get { return mLocalScale; }
