@@ -7,7 +7,6 @@ namespace UnityEngine
 	public class Component : Object
 	{
 		internal GameObject mGameObject;
-		internal bool mAwoken;
 		internal bool mStarted;
 
 		public GameObject gameObject { get { return mGameObject; } }
@@ -23,8 +22,6 @@ namespace UnityEngine
 		public T GetComponent<T>() where T : Component { return mGameObject.GetComponent<T>(); }
 
 		public Component GetComponent(string type) { return mGameObject.GetComponent(type); }
-
-		public Component GetComponent(Type type) { return mGameObject.GetComponent(type); }
 
 		public T GetComponentInChildren<T>() where T : Component { return mGameObject.GetComponentInChildren<T>(); }
 
@@ -46,7 +43,6 @@ namespace UnityEngine
 			Component c = (Component)MemberwiseClone();
 			c.mGameObject = go;
 			c.mDestroyed = false;
-			c.mAwoken = false;
 			c.mStarted = false;
 			return c;
 		}

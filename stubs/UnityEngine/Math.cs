@@ -57,12 +57,7 @@ namespace UnityEngine
 
 	public struct Rect
 	{
-		public float x;
-		public float y;
-		public float width;
-		public float height;
-
-		public Rect(float left, float top, float width, float height) { x = left; y = top; this.width = width; this.height = height; }
+		public Rect(float left, float top, float width, float height) { }
 	}
 
 	public static class Mathf

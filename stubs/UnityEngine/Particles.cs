@@ -5,14 +5,12 @@ namespace UnityEngine
 {
 	public class ParticleEmitter : Component
 	{
-		internal int mEmitted;
-
 		public bool emit { get; set; }
 
 		public float minEmission { get; set; }
 
 		public float maxEmission { get; set; }
 
-		public void Emit() { mEmitted++; }
+		public void Emit() { }
 	}
 }

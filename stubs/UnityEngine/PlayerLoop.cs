@@ -143,15 +143,6 @@ namespace UnityEngine
 			PlayerPrefs.Forget();
 		}
 
-		// The live scene objects (not prefabs, not placeholders for missing objects), in the order they were made.
-		public static GameObject[] LiveObjects()
-		{
-			List<GameObject> list = new List<GameObject>();
-			foreach (GameObject go in sObjects)
-				if (!go.mDestroyed && !InPlaceholder(go)) list.Add(go);
-			return list.ToArray();
-		}
-
 		// The live object of that name ("a/b" paths too), active or not; null when there is none (no placeholder).
 		public static GameObject FindLive(string name) { return FindLive(name, false); }
 
@@ -277,7 +268,6 @@ namespace UnityEngine
 					m = t.GetMethod(method, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly, null, Type.EmptyTypes, null);
 				sMethods[key] = m;
 			}
-			if (method == "Awake") c.mAwoken = true;
 			if (m == null) return null;
 			try { return m.Invoke(c, null); }
 			catch (TargetInvocationException e) { Report(c, method, e.InnerException); return null; }
