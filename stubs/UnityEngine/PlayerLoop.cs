@@ -116,7 +116,8 @@ namespace UnityEngine
 		// A touch: the next frame's OnGUI sees Event.current.isMouse.
 		public static void Tap() { sTapPending = true; }
 
-		// For tests: everything gone (DontDestroyOnLoad too) without callbacks, time 0, nothing pending.
+		// For a new run of the game (the start, the tests): everything gone (DontDestroyOnLoad too) without callbacks,
+		// time 0, nothing pending.
 		public static void Reset()
 		{
 			foreach (GameObject go in sObjects)
