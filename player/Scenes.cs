@@ -92,7 +92,7 @@ public static class Scenes
 		GameObject prefab = (GameObject)Resources.Load(name);
 		foreach (Type t in scripts)
 			if (prefab.GetComponent(t) == null)
-				prefab.gameObject.AddComponent(t);
+				prefab.AddComponent(t);
 		return prefab;
 	}
 }
