@@ -15,11 +15,7 @@ public class StartTests : GameTest
 	// The digits a number object shows, its sprites in order (hidden ones left out).
 	static string Digits(string name)
 	{
-		string shown = "";
-		foreach (PackedSprite sprite in GameObject.Find(name).GetComponentsInChildren<PackedSprite>())
-			if (!sprite.IsHidden())
-				shown += sprite.CurAnimIndex;
-		return shown;
+		return string.Concat(SlotSceneTests.Digits(name));
 	}
 
 	[Fact]
