@@ -6,9 +6,7 @@ public class AchievePageTests : GameTest
 	[Fact]
 	public void ThePageListsTheAchievementsAndShowsAFinishedOneAsFinished()
 	{
-		GameData.NowPage = eMenu.Page0;
-		GameData.BtnCanTouch = true;
-		ToMenu();
+		ToMenuOnPage0();
 		GameData.SetData(4, (int)AchieveRule.AchieveRuleAy[0].AchieveGoal, true);
 		Game.Send("Slot_FunctionMgr_EZ", "ShowAchievePage");
 		Game.Wait(0.5f);

@@ -8,9 +8,7 @@ public class CollectionBookTests : GameTest
 	int OpenBookWith(params int[] counts)
 	{
 		GameData.mLuckObject.SaveLuckObjectCountToLocalByZERO();
-		GameData.NowPage = eMenu.Page0;
-		GameData.BtnCanTouch = true;
-		ToMenu();
+		ToMenuOnPage0();
 		for (int i = 0; i < counts.Length; i++)
 			if (counts[i] > 0)
 				GameData.AddData(2000 + i, counts[i], true);

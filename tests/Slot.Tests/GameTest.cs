@@ -41,6 +41,21 @@ public abstract class GameTest : IDisposable
 		Assert.Equal("Menu", PlayerLoop.LoadedLevel);
 	}
 
+	// Start-up to the main menu, on its main page (Page0) with its buttons open.
+	protected void ToMenuOnPage0()
+	{
+		GameData.NowPage = eMenu.Page0;
+		GameData.BtnCanTouch = true;
+		ToMenu();
+	}
+
+	// The back key, and the time its page takes to go.
+	protected static void Back()
+	{
+		Game.Send("Slot_FunctionMgr_EZ", "Slot_menu_buyBack");
+		Game.Wait(0.5f);
+	}
+
 	// Start-up, main menu, Single Mode, then into the slot machine (scene Offline).
 	protected OfflineSystem ToSlot()
 	{

@@ -18,19 +18,6 @@ public class MenuTests : GameTest
 		return GameObject.Find(page).transform.position;
 	}
 
-	static void Back()
-	{
-		Game.Send("Slot_FunctionMgr_EZ", "Slot_menu_buyBack");
-		Game.Wait(0.5f);
-	}
-
-	void ToMenuOnPage0()
-	{
-		GameData.NowPage = eMenu.Page0;
-		GameData.BtnCanTouch = true;
-		ToMenu();
-	}
-
 	// The pages of the single-player page (Page1) and of the main page (Page0): the page slides in, its menu slides
 	// away, and the back key brings the menu in again.
 	[Fact]

@@ -6,9 +6,7 @@ public class RookieGuideTests : GameTest
 	[Fact]
 	public void MenuGuidePagesGoUpToFourAndTheBackKeyLeavesIt()
 	{
-		GameData.NowPage = eMenu.Page0;
-		GameData.BtnCanTouch = true;
-		ToMenu();
+		ToMenuOnPage0();
 		Game.Send("Slot_FunctionMgr_EZ", "GoRookieGuide");
 		UIPanelManager pages = GameObject.Find("RookieGuide_UIPanelMgr").GetComponent<UIPanelManager>();
 		Assert.Equal("1", pages.CurrentPanel);

@@ -10,9 +10,7 @@ public class SerialTests : GameTest
 
 	UIPanelManager ToAccountPage()
 	{
-		GameData.NowPage = eMenu.Page0;
-		GameData.BtnCanTouch = true;
-		ToMenu();
+		ToMenuOnPage0();
 		GameData.SetData(32, 2, false);
 		Game.Send("Slot_FunctionMgr_EZ", "BeginAwardSerialNo_invoke");
 		UIPanelManager panels = Live<UIPanelManager>(AwardSerialNo_const.GOName.UIPanelMgr_Str);

@@ -6,9 +6,7 @@ public class StoreTests : GameTest
 {
 	UIPanelManager ToStore()
 	{
-		GameData.NowPage = eMenu.Page0;
-		GameData.BtnCanTouch = true;
-		ToMenu();
+		ToMenuOnPage0();
 		return OpenStore();
 	}
 
@@ -18,12 +16,6 @@ public class StoreTests : GameTest
 		Game.Wait(0.5f);
 		Assert.Equal(eMenu.StoreMenuPage1, GameData.NowPage);
 		return Live<UIPanelManager>("StoreMenuUIPanelManager");
-	}
-
-	static void Back()
-	{
-		Game.Send("Slot_FunctionMgr_EZ", "Slot_menu_buyBack");
-		Game.Wait(0.5f);
 	}
 
 	// As shipped the store is in ad-money mode: its first page is BuyPage_4.
@@ -82,9 +74,7 @@ public class StoreTests : GameTest
 	[Fact]
 	public void AdClicksUnlockFreeTimeAndLimitSoTheyAreNotSoldAgain()
 	{
-		GameData.NowPage = eMenu.Page0;
-		GameData.BtnCanTouch = true;
-		ToMenu();
+		ToMenuOnPage0();
 		GameData.sAdPressFrequency = 120;
 		OpenStore();
 		Assert.Equal(1, GameData.sGetMoneyTimeKind);
