@@ -1,6 +1,4 @@
 // Stand-in for Unity's engine API: Component, Behaviour and MonoBehaviour (Invoke / CancelInvoke on game time).
-using System;
-using System.Collections.Generic;
 
 namespace UnityEngine
 {

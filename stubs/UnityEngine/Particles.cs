@@ -1,5 +1,4 @@
 // Stand-in for Unity's engine API: ParticleEmitter. It holds its emission settings and shows no particles.
-using System;
 
 namespace UnityEngine
 {
