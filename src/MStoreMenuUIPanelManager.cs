@@ -448,26 +448,26 @@ public class MStoreMenuUIPanelManager : MonoBehaviour {
 	}
 	
 	private void ShowMerchandise1(){
-		GameData.NowPage = 8;
+		GameData.NowPage = eMenu.StoreMenuPage2;
 		aUIPanelManager.BringIn(1);
 		initBuyPage_2((int)mNowMerchandise[0]);
 	}
 	
 	private void ShowMerchandise2(){
-		GameData.NowPage = 8;
+		GameData.NowPage = eMenu.StoreMenuPage2;
 		aUIPanelManager.BringIn(1);
 		initBuyPage_2((int)mNowMerchandise[1]);
 	}
 	
 	private void ShowMerchandise3(){
-		GameData.NowPage = 8;
+		GameData.NowPage = eMenu.StoreMenuPage2;
 		aUIPanelManager.BringIn(1);
 		initBuyPage_2((int)mNowMerchandise[2]);
 	}
 	
 	private void GetCoin(){
 		aUIPanelManager.BringIn(2);
-		GameData.NowPage = 9;
+		GameData.NowPage = eMenu.StoreMenuPage3;
 		InitBuyPage_3();
 	}
 	
@@ -909,7 +909,7 @@ public class MStoreMenuUIPanelManager : MonoBehaviour {
 	
 	private void ShowBuyGMoney(){
 		aUIPanelManager.BringIn(2);
-		GameData.NowPage = 9;
+		GameData.NowPage = eMenu.StoreMenuPage3;
 		InitBuyPage_3();
 	}
 }

@@ -278,7 +278,7 @@ public class MachineCoinsCount : MonoBehaviour
 			zStoreMenuUIPanelManager.BringIn(3);
 			zStoreMenuUIPanelMgrScript.initBuyPage_4();
 		}
-		GameData.NowPage = 6;
+		GameData.NowPage = eMenu.StoreMenuPage1;
 		mCanOpenStore = true;
 	}
 	

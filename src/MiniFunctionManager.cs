@@ -197,7 +197,7 @@ public class MiniFunctionManager : MonoBehaviour
                 MainSystemObjConst.mTimesMoney = nowVal;
                 GameObject.Find("mTimesMoney").transform.FindChild("txt2").GetComponentInChildren<SpriteText>().Text = MainSystemObjConst.mTimesMoney.ToString(); break;
             case 1000:
-                GameObject.Find("Camera").transform.localPosition = new Vector3(479.1233f, 19.61488f, 47.21528f);
+                GameObject.Find("Camera").transform.localPosition = SlotConst.mMenuPoint;
                 Destroy(GameObject.Find("miniScrollist")); break;
         }
         if ((mTarget > 36) && (mTarget < 82))

@@ -47,7 +47,7 @@ public class i_informationMgrSc : MonoBehaviour {
 			LoadLanguageTexture2D(LanguageNum);
 				
 			i_information_UIPanelMgr.BringIn(1);
-			GameData.NowPage=14;
+			GameData.NowPage=eMenu.Page4;
 		}	
 		
 	}
@@ -61,7 +61,7 @@ public class i_informationMgrSc : MonoBehaviour {
 		try{
 			PlayFixedSound();
 			i_information_UIPanelMgr.BringIn(2);
-			GameData.NowPage=15;
+			GameData.NowPage=eMenu.Page5;
 		}finally{
 			Invoke("OPenBtn",0.2f);
 		}
@@ -75,7 +75,7 @@ public class i_informationMgrSc : MonoBehaviour {
 		try{
 			PlayFixedSound();
 			i_information_UIPanelMgr.BringIn(1);
-			GameData.NowPage=14;
+			GameData.NowPage=eMenu.Page4;
 		}finally{
 			Invoke("OPenBtn",0.2f);
 		}
