@@ -17,8 +17,7 @@ public class BaseSystem : MonoBehaviour
 	//讀Prefab
 	protected GameObject LoadPrefab(string PathName)
 	{
-		Object obj = Resources.Load(PathName);
-		return obj as GameObject;
+		return Resources.Load(PathName) as GameObject;
 	}
 	//讀在同一個Prefab底下的多個Prefab
 	protected GameObject[] LoadPrefabAy(string PathName)
@@ -75,15 +74,13 @@ public class BaseSystem : MonoBehaviour
 	//讀聲音
 	protected void LoadSound(ref AudioClip Audio, string PathName)
 	{
-		Object obj = Resources.Load(PathName);
-		Audio = obj as AudioClip;
+		Audio = Resources.Load(PathName) as AudioClip;
 	}
 	
 	//讀XML資料
 	protected void LoadData(ref TextAsset Asset, string PathName)
 	{
-		Object obj = Resources.Load(PathName);
-		Asset = obj as TextAsset;
+		Asset = Resources.Load(PathName) as TextAsset;
 	}		
 	
 	protected Component[] BuildPrefab(string PrefabPathName, string ObjName, params System.Type[] OneTypeAy)

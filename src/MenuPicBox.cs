@@ -19,16 +19,12 @@ public class MenuPicBox : MonoBehaviour {
 	
 	void LoadMaterial(ref Material AMaterial, string PathName)
 	{
-		object loadedContent;
-		loadedContent = Resources.Load("menu/MenuMeterial/"+PathName);
-		AMaterial = loadedContent as Material;
+		AMaterial = Resources.Load("menu/MenuMeterial/"+PathName) as Material;
 	}
 	
 	void LoadTexture(ref Texture ATexture, string PathName)
 	{
-		object loadedContent;
-		loadedContent = Resources.Load("menu/MenuTexture/"+PathName);
-		ATexture = loadedContent as Texture;
+		ATexture = Resources.Load("menu/MenuTexture/"+PathName) as Texture;
 	}
 	
 	public void LoadTextureTool(string country)

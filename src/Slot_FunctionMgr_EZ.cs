@@ -268,8 +268,7 @@ public class Slot_FunctionMgr_EZ : MonoBehaviour
     }
     void LoadSound(ref AudioClip Audio, string PathName)
     {
-        Object aObj = Resources.Load("menu/MenuSoundData/" + PathName);
-        Audio = aObj as AudioClip;
+        Audio = Resources.Load("menu/MenuSoundData/" + PathName) as AudioClip;
     }
 
     private void SetRateTable()
@@ -2541,8 +2540,7 @@ public class Slot_FunctionMgr_EZ : MonoBehaviour
             //ex : jjjj = 2,1,0 ; PageCollResult==>300; ArrayTemp[ii] = PageCollResult[300][2 - 0] = [0];
             ArrayTemp[ii] = PageCollResult[jj - ii];
         }
-        string PageCollResultString = new string(ArrayTemp);
-        return (PageCollResultString);
+        return new string(ArrayTemp);
     }
     public void _PlaySoundEffect(int index)
     {
