@@ -8,7 +8,7 @@ public class Fadein_out : MonoBehaviour {
 	public delegate void display_fad();
 	public delegate void display_method();
 	private display_fad mdisplay_fad;
-	private display_method m;
+	private display_method mOnFinish;
 	// Use this for initialization
 	void Start () {
 	
@@ -18,21 +18,21 @@ public class Fadein_out : MonoBehaviour {
 		GetComponent<Transform>().localPosition=position;
 		
 	}
-	public void fadein(display_method s){
+	public void fadein(display_method OnFinish){
 			
 		mloadingSprite = GetComponent<PackedSprite>();
 		mloadingSprite.SetColor(new Color(255,255,255,1));
-		m=s;
+		mOnFinish=OnFinish;
 		mdisplay_fad = inaction;
 		
 		stepper = 1;
 		
 	}
-	public void fadeout(display_method s){
+	public void fadeout(display_method OnFinish){
 			
 		mloadingSprite = GetComponent<PackedSprite>();
 		mloadingSprite.SetColor(new Color(255,255,255,0));
-		m=s;
+		mOnFinish=OnFinish;
 		mdisplay_fad = outaction;
 		
 		stepper = 0;
@@ -44,7 +44,7 @@ public class Fadein_out : MonoBehaviour {
 			mloadingSprite.SetColor(new Color(255,255,255,stepper));
 		else {
 			mdisplay_fad=null;
-			m();
+			mOnFinish();
 			
 		}
 	}
@@ -54,7 +54,7 @@ public class Fadein_out : MonoBehaviour {
 			mloadingSprite.SetColor(new Color(255,255,255,stepper));
 		else{
 			mdisplay_fad=null;
-			m();
+			mOnFinish();
 		}
 	}
 	// Update is called once per frame

@@ -83,10 +83,10 @@ public class MStoreMenuUIPanelManager : MonoBehaviour {
 		}catch{
 			Debug.Log("aBug="+aBug);
 		}
-		GameObject myDownGrados = GameObject.Find("Shake_Pic(Clone)");
+		GameObject ShakePic = GameObject.Find("Shake_Pic(Clone)");
 		
-		if(myDownGrados != null){
-			GameObjectActive.SetActive(myDownGrados, false);
+		if(ShakePic != null){
+			GameObjectActive.SetActive(ShakePic, false);
 		}
 		if(GameData.NowScence == 1){
 			mGomey = new PackedSprite[]{
