@@ -111,8 +111,7 @@ public class BaseSystem : MonoBehaviour
   protected GameObject BuildPrefab(string PrefabPathName)
 	{
 		GameObject obj = LoadPrefab(PrefabPathName);		
-		obj = Object.Instantiate(obj) as GameObject;	
-		return obj;
+		return Object.Instantiate(obj) as GameObject;
 	}
 	
 	//Build出場景上的Object 並添加動態物件

@@ -160,13 +160,11 @@ public class Fruit_SliderController : MonoBehaviour
     #region 調用方向
     float reValue(float plusValue)//調用方向
     {
-        float tempValue = 0f;
         if (mSlider.Value >= 1 || mSlider.Value <= 0)
         {
             MinuPlus *= -1;
         }
-        tempValue = plusValue * MinuPlus;
-        return tempValue;
+        return plusValue * MinuPlus;
     }
     #endregion
     void IfinRange()
