@@ -1,14 +1,5 @@
 using UnityEngine;
 
-public struct TTmpSaveEyeVisibleType
-{
-	public bool mBlueLight;
-
-	public bool mBlueWord;
-
-	public bool mBlueWord2;
-}
-
 public struct TimeEventType
 {
 	public int mSaveIndex;

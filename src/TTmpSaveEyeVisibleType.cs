@@ -1,0 +1,8 @@
+public struct TTmpSaveEyeVisibleType
+{
+	public bool mBlueLight;
+
+	public bool mBlueWord;
+
+	public bool mBlueWord2;
+}
