@@ -16,8 +16,7 @@ public class GameDataEventManger : MonoBehaviour
 
 	public static void DataChange(MenuObjNameConst.eRecord ChangeID)
 	{
-		MenuObjNameConst.eRecord eRecord = ChangeID;
-		if (eRecord == MenuObjNameConst.eRecord.Gmoney)
+		if (ChangeID == MenuObjNameConst.eRecord.Gmoney)
 		{
 			if (GameDataEventManger.GmoneyChange != null)
 			{

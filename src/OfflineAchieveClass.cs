@@ -176,9 +176,7 @@ public class OfflineAchieveClass {
 		GameData.AchievementBool[achieveNum]=mBool;
 	}
 	private bool getAchieve(){
-		bool mBool=false;
-		mBool=GameData.AchievementBool[achieveNum];
-		return mBool;
+		return GameData.AchievementBool[achieveNum];
 	}
 	
 	//寫入資料到遊戲中心

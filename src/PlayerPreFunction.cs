@@ -77,8 +77,7 @@ public static class PlayerPreFunction {
         byte[] aaa = System.BitConverter.GetBytes(data);
         byte bit = aaa[byteNum];
 
-        bool mbool =  Mark.Is(bit , num);
-        return mbool;
+        return Mark.Is(bit , num);
     }
     public static int[] SetBitFromInt(int[] intAy, int size, int index, bool mbool) {
         // intの数　＊ 値数　の範囲を超えている  判定

@@ -451,17 +451,14 @@ public class offlineCollectingBookClass
     //<*取得是否已給獎
     public bool getGivePrized()
     {
-        bool value = false;
-        value = GameData.CollectionBool[mNo];
-        return value;
+        return GameData.CollectionBool[mNo];
     }
 
     //<*是否給獎
     private void setGivePrized(bool mBool)
     {
         //*<算數值
-        bool value = mBool;
-        GameData.CollectionBool[mNo] = value;
+        GameData.CollectionBool[mNo] = mBool;
     }
 
     //<*開啟章節所需物品
