@@ -508,19 +508,19 @@ public class offlineCollectingBookClass
     //<*檢查章節是否已經完成，如果已經完成則完成之，如果未完成則不動作。
     public void CheckAllDone()
     {
-        int yes = 0;
+        int MissingCount = 0;
         //*<看收集簿所需的收集物目前是否擁有
         for (int i = 0; i < mCollectionItem.Length; i++)
         {
             if (GameData.mLuckObject.getLuckObjectCount(mCollectionItem[i]) <= 0)
             {
                 //*<計數沒有物品
-                yes++;
+                MissingCount++;
             }
         }
 
         //*<檢查是否有找到缺少物品，如果沒有則算完成
-        if (yes > 0)
+        if (MissingCount > 0)
         {
             //*<如果有則設定為未完成章節
             mPrized = false;
@@ -567,7 +567,7 @@ public class offlineCollectingBookClass
             return false;
         }
         //*<如果收藏本已經到達最後時，則不執行
-        if (mNo + 1 > 12)
+        if (mNo + 1 > ExcelData.MissionExcel.CollectMaxPage)
         {
             return false;
         }
