@@ -235,7 +235,7 @@ public static class MisMgr
 		switch (kind)
 		{
 		case eMisCheckKind.Eazy:
-			lIndexAy = RandomMisIndex(ExcelData.EazyMisAy, 2);
+			lIndexAy = RandomMisIndex(ExcelData.EazyMisAy, ExcelData.MissionExcel.EazyMisNumber);
 			SetSubMis(ref lPrefs.EazySubMis_1, ExcelData.EazyMisAy[lIndexAy[0]]);
 			SetSubMis(ref lPrefs.EazySubMis_2, ExcelData.EazyMisAy[lIndexAy[1]]);
 			lPrefs.EazyLuckObjID = RandomLuckObjID();
@@ -243,7 +243,7 @@ public static class MisMgr
 			lPrefs.bEazyMisComplish = 0;
 			break;
 		case eMisCheckKind.Normal:
-			lIndexAy = RandomMisIndex(ExcelData.NormalMisAy, 2);
+			lIndexAy = RandomMisIndex(ExcelData.NormalMisAy, ExcelData.MissionExcel.NormalMisNumber);
 			SetSubMis(ref lPrefs.NormalSubMis_1, ExcelData.NormalMisAy[lIndexAy[0]]);
 			SetSubMis(ref lPrefs.NormalSubMis_2, ExcelData.NormalMisAy[lIndexAy[1]]);
 			lPrefs.NormalLuckObjID = RandomLuckObjID();
@@ -251,7 +251,7 @@ public static class MisMgr
 			lPrefs.bNormalMisComplish = 0;
 			break;
 		case eMisCheckKind.Hard:
-			lIndexAy = RandomMisIndex(ExcelData.HardMisAy, 1);
+			lIndexAy = RandomMisIndex(ExcelData.HardMisAy, ExcelData.MissionExcel.HardMisNumber);
 			SetSubMis(ref lPrefs.HardSubMis_1, ExcelData.HardMisAy[lIndexAy[0]]);
 			lPrefs.HardLuckObjID = RandomLuckObjID();
 			lPrefs.HardLuckObjGetNum = ExcelData.MissionExcel.FixedEveryLuckObjAwardNumber;
