@@ -188,7 +188,7 @@ public class OfflineRule : MonoBehaviour
 		{
 			for (int i=0;i<ValueAyLen;i++)
 			{
-				RandValue -= (int)ValueAy[i].Probability;
+				RandValue -= ValueAy[i].Probability;
 				if (RandValue<=0)
 				{
 					return i;
@@ -512,7 +512,7 @@ public class OfflineRule : MonoBehaviour
 	
 	public byte[] RandLinePrize()
 	{
-		byte[] FruitAy = new byte[9];
+		byte[] FruitAy = new byte[CommonConst.mMaxWhellNum];
 				
 		return FruitAy;
 		
@@ -520,9 +520,9 @@ public class OfflineRule : MonoBehaviour
 	
 	public byte[] RandAnyBar()
 	{
-		byte[] FruitAy = new byte[9];
+		byte[] FruitAy = new byte[CommonConst.mMaxWhellNum];
 		
-		for (int i=0;i<9;i++)
+		for (int i=0;i<CommonConst.mMaxWhellNum;i++)
 		{
 			FruitAy[i] = (byte)Random.Range((int)eFruitKind.Bar1,(int)eFruitKind.Bar3+1);
 		}
@@ -548,9 +548,9 @@ public class OfflineRule : MonoBehaviour
 	
 	public byte[] RandAny7()
 	{
-		byte[] FruitAy = new byte[9];
+		byte[] FruitAy = new byte[CommonConst.mMaxWhellNum];
 		
-		for (int i=0;i<9;i++)
+		for (int i=0;i<CommonConst.mMaxWhellNum;i++)
 		{
 			FruitAy[i] = (byte)Random.Range((int)eFruitKind.Red7,(int)eFruitKind.Blue7+1);
 		}
@@ -817,7 +817,7 @@ public class OfflineRule : MonoBehaviour
 		mSoundKind = 0;
 		mIsAllFruit = true;
 		
-		for (int i=0;i<9;i++)
+		for (int i=0;i<CommonConst.mMaxWhellNum;i++)
 		{
 			GetLineAndgirdLightMark2(FruitKindAy,i,ref MarkAy);
 		}
@@ -1379,9 +1379,9 @@ public class OfflineRule : MonoBehaviour
 	
 	private void CheckGirdLight_Fruit(ref byte[] MarkAy)
 	{
-		for (int i=0;i<9;i++)
+		for (int i=0;i<CommonConst.mMaxWhellNum;i++)
 		{
-			Mark.Is(ref MarkAy,i+8,true);
+			Mark.Is(ref MarkAy,i+(int)eLineID.Frame1,true);
 		}
 	}
 	
@@ -1393,12 +1393,12 @@ public class OfflineRule : MonoBehaviour
 		}
 		else if (FirstIndex==-2)
 		{
-			Mark.Is(ref MarkAy,GirdID+8,true);
+			Mark.Is(ref MarkAy,GirdID+(int)eLineID.Frame1,true);
 		}
 		else
 		{
-			Mark.Is(ref MarkAy,FirstIndex+8,true);
-			Mark.Is(ref MarkAy,GirdID+8,true);
+			Mark.Is(ref MarkAy,FirstIndex+(int)eLineID.Frame1,true);
+			Mark.Is(ref MarkAy,GirdID+(int)eLineID.Frame1,true);
 			FirstIndex = -2;
 		}
 	}
@@ -1415,13 +1415,13 @@ public class OfflineRule : MonoBehaviour
 		}
 		else if (FirstIndexAy[0]==-2)
 		{
-			Mark.Is(ref MarkAy,GirdID+8,true);
+			Mark.Is(ref MarkAy,GirdID+(int)eLineID.Frame1,true);
 		}
 		else
 		{
-			Mark.Is(ref MarkAy,FirstIndexAy[0]+8,true);
-			Mark.Is(ref MarkAy,FirstIndexAy[1]+8,true);
-			Mark.Is(ref MarkAy,GirdID+8,true);
+			Mark.Is(ref MarkAy,FirstIndexAy[0]+(int)eLineID.Frame1,true);
+			Mark.Is(ref MarkAy,FirstIndexAy[1]+(int)eLineID.Frame1,true);
+			Mark.Is(ref MarkAy,GirdID+(int)eLineID.Frame1,true);
 			FirstIndexAy[0] = -2;
 		}
 	}
