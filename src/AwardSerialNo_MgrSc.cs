@@ -485,54 +485,54 @@ public class AwardSerialNo_MgrSc : MonoBehaviour
 		}
 				
 		SpriteText 			 	oText 		= null;
-		oText 		   				= 	(GameObject.Find ("DataText_Aw_1").GetComponent<SpriteText>()) as SpriteText;
+		oText 		   				= 	GameObject.Find ("DataText_Aw_1").GetComponent<SpriteText>();
 		
 		oText.Text 		   			= 	AccountStr;
 
 		switch (NowPlayerLanguage)
 		{
 			case 0:
-				oText 		   			= 	(GameObject.Find ("DataText_Aw_2_3").GetComponent<SpriteText>()) as SpriteText;
+				oText 		   			= 	GameObject.Find ("DataText_Aw_2_3").GetComponent<SpriteText>();
 				oText.Text 			   	= 	Title_Account2;
 				
-				oText 		   			= 	(GameObject.Find ("DataText_Aw_3_3").GetComponent<SpriteText>()) as SpriteText;
+				oText 		   			= 	GameObject.Find ("DataText_Aw_3_3").GetComponent<SpriteText>();
 				oText.Text 			   	= 	Code;
 				
 				
-				oText				   	= 	(GameObject.Find ("DataText_Aw_2").GetComponent<SpriteText>()) as SpriteText;
+				oText				   	= 	GameObject.Find ("DataText_Aw_2").GetComponent<SpriteText>();
 				oText.Text			   	= 	string.Empty;
-				oText				   	= 	(GameObject.Find ("DataText_Aw_3").GetComponent<SpriteText>()) as SpriteText;
+				oText				   	= 	GameObject.Find ("DataText_Aw_3").GetComponent<SpriteText>();
 				oText.Text			   	= 	string.Empty;
 				break;
 			case 1:
-				oText 		   			= 	(GameObject.Find ("DataText_Aw_2_3").GetComponent<SpriteText>()) as SpriteText;
+				oText 		   			= 	GameObject.Find ("DataText_Aw_2_3").GetComponent<SpriteText>();
 				oText.Text 			   	= 	Title_Account2;
 				
-				oText 		   			= 	(GameObject.Find ("DataText_Aw_3_3").GetComponent<SpriteText>()) as SpriteText;
+				oText 		   			= 	GameObject.Find ("DataText_Aw_3_3").GetComponent<SpriteText>();
 				oText.Text			   	= 	Code;
 
 				
-				oText				   	= 	(GameObject.Find ("DataText_Aw_2").GetComponent<SpriteText>()) as SpriteText;
+				oText				   	= 	GameObject.Find ("DataText_Aw_2").GetComponent<SpriteText>();
 				oText.Text			   	= 	string.Empty;
-				oText				   	= 	(GameObject.Find ("DataText_Aw_3").GetComponent<SpriteText>()) as SpriteText;
+				oText				   	= 	GameObject.Find ("DataText_Aw_3").GetComponent<SpriteText>();
 				oText.Text			   	= 	string.Empty;
 				break;
 			case 2:
-				oText 		   			= 	(GameObject.Find ("DataText_Aw_2").GetComponent<SpriteText>()) as SpriteText;
+				oText 		   			= 	GameObject.Find ("DataText_Aw_2").GetComponent<SpriteText>();
 				oText.Text 			   	= 	Title_Account2;
 				
-				oText 		   			= 	(GameObject.Find ("DataText_Aw_3").GetComponent<SpriteText>()) as SpriteText;
+				oText 		   			= 	GameObject.Find ("DataText_Aw_3").GetComponent<SpriteText>();
 				oText.Text			   	= 	Code;
 
 				
-				oText				   	= 	(GameObject.Find ("DataText_Aw_2_3").GetComponent<SpriteText>()) as SpriteText;
+				oText				   	= 	GameObject.Find ("DataText_Aw_2_3").GetComponent<SpriteText>();
 				oText.Text			   	= 	"";
-				oText				   	= 	(GameObject.Find ("DataText_Aw_3_3").GetComponent<SpriteText>()) as SpriteText;
+				oText				   	= 	GameObject.Find ("DataText_Aw_3_3").GetComponent<SpriteText>();
 				oText.Text			   	= 	"";
 				break;
 		}
 		
-		PackedSprite			oPSp 		= 	(PackedSprite)GameObject.Find ("p4_MessageArea_Aw_text").GetComponent<PackedSprite>();
+		PackedSprite			oPSp 		= 	GameObject.Find ("p4_MessageArea_Aw_text").GetComponent<PackedSprite>();
 		oPSp.DoAnim (tp_GiftNum-1);
 	}
 	
