@@ -74,8 +74,8 @@ public static class PlayerPreFunction {
         int num = realIndex % OfflineAchieveConst.AchieveByte;
 
         int data = intAy[intIndex];
-        byte[] aaa = System.BitConverter.GetBytes(data);
-        byte bit = aaa[byteNum];
+        byte[] bytes = System.BitConverter.GetBytes(data);
+        byte bit = bytes[byteNum];
 
         return Mark.Is(bit , num);
     }
@@ -93,11 +93,11 @@ public static class PlayerPreFunction {
         int num = realIndex % 8;
 
         int data = intAy[intIndex];
-        byte[] aaa = System.BitConverter.GetBytes(data);
-        byte bit = aaa[byteNum];
+        byte[] bytes = System.BitConverter.GetBytes(data);
+        byte bit = bytes[byteNum];
         Mark.Is(ref bit, num, mbool);
-        aaa[byteNum] = bit;
-        data = System.BitConverter.ToInt32(aaa , 0);
+        bytes[byteNum] = bit;
+        data = System.BitConverter.ToInt32(bytes , 0);
         intAy[intIndex] = data;
         return intAy;
     }
