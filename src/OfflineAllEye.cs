@@ -76,7 +76,7 @@ public class OfflineAllEye : AnimaPlay
 			string Str = "EyeWord" + (i+1).ToString();
 			GameObject Obj = transform.FindChild(Str).gameObject;
 			mBlueWordAy[i] = Obj.AddComponent<RunPic>();
-			mBlueWordAy[i].mChangeTimer = (float)0.2f;
+			mBlueWordAy[i].mChangeTimer = 0.2f;
 			GameObjectActive.SetActive(mBlueWordAy[i],false);
 		}
 		mBlueWordAy[0].SetRunPic(mSystem.mBox.TextureBox.mBlueWordBarAy);

@@ -128,10 +128,10 @@ public class OfflineMissionMenuFu : MonoBehaviour {
 		//--------------------------------教學
 		if(GameData.sShowEducation==0)
 		{
-			GameObject BackUI = (GameObject)GameObject.Instantiate(Resources.Load("RookieGuide_UIPanelRes/RookieGuide_UIPanelMgr")) as GameObject;
+			GameObject BackUI = (GameObject)GameObject.Instantiate(Resources.Load("RookieGuide_UIPanelRes/RookieGuide_UIPanelMgr"));
 			BackUI.name = "RookieGuide_UIPanelMgr" ;
 			Transform lT = BackUI.transform.FindChild("RookieGuideMgr");
-			mRookieGuideMgrSc=((GameObject)(lT.gameObject)).AddComponent<OfflineRookieGuideMgrSc>();
+			mRookieGuideMgrSc=lT.gameObject.AddComponent<OfflineRookieGuideMgrSc>();
 			UIButton[] lBb = BackUI.GetComponentsInChildren<UIButton>();
 			foreach(UIButton lBa in lBb) { 
                 lBa.scriptWithMethodToInvoke=mRookieGuideMgrSc;
@@ -215,7 +215,7 @@ public class OfflineMissionMenuFu : MonoBehaviour {
 
 	GameObject makeOb(string aTarget, string aName)
 	{
-		GameObject iGameObject = (GameObject)Instantiate(Resources.Load(aTarget)) as GameObject;
+		GameObject iGameObject = (GameObject)Instantiate(Resources.Load(aTarget));
 		iGameObject.name = aName;
 		return iGameObject;
 	}

@@ -129,7 +129,7 @@ public class OfflineSystem : BaseSystem
 
     private void CloseLoadPic()
     {
-        Loading_Anim temp = GameObject.Find("Loading_Anim").GetComponent<Loading_Anim>() as Loading_Anim;
+        Loading_Anim temp = GameObject.Find("Loading_Anim").GetComponent<Loading_Anim>();
         temp.Visible = false;
     }
 
@@ -410,7 +410,7 @@ public class OfflineSystem : BaseSystem
         {
             string index = (i + 1).ToString();
             GameObject go = Build3(mBasePath + "CoinShow/CoinShow" + index, "CoinShow" + index);
-            mCoinShowAy[i] = go.gameObject.GetComponent<ParticleEmitter>() as ParticleEmitter;
+            mCoinShowAy[i] = go.gameObject.GetComponent<ParticleEmitter>();
             mCoinShowAy[i].transform.position = OfflineObjInSet.CoinShowPointAy[i];
             mCoinShowAy[i].emit = false;
         }
@@ -450,7 +450,7 @@ public class OfflineSystem : BaseSystem
 
     private void InitData()
     {
-        mFPS = GameObject.Find("FPS Text").GetComponent<FPS>() as FPS;
+        mFPS = GameObject.Find("FPS Text").GetComponent<FPS>();
         mFPSLv = 3;
     }
     private void InitOther()

@@ -48,11 +48,11 @@ public class RunHorseLightMgr : MonoBehaviour
     // Use this for initialization
     void Start()
     {
-    mMisMsgGo = (GameObject)Instantiate (Resources.Load ("RunHorseRes/RunHorse")) as GameObject;
+    mMisMsgGo = (GameObject)Instantiate (Resources.Load ("RunHorseRes/RunHorse"));
     mMisMsgGo.name = "RunHorse";
     mMisMsgGo.AddComponent ("RunHorseLight_Mover");
 
-        mAchMsgGo = (GameObject)Instantiate (Resources.Load ("RunHorseRes/AchRunHorse")) as GameObject;
+        mAchMsgGo = (GameObject)Instantiate (Resources.Load ("RunHorseRes/AchRunHorse"));
         mAchMsgGo.name = "AchRunHorse";
         mAchMsgGo.AddComponent ("RunHorseLight_Mover");
 

@@ -93,7 +93,7 @@ public class showGetMoneyAnimation : MonoBehaviour
 				mAnimationObAL.RemoveAt(0);
 				step = 3;
 				moneyOb.transform.localPosition = animationData.StartV;
-				MoveScript mover = (MoveScript)moneyOb.GetComponent<MoveScript>();
+				MoveScript mover = moneyOb.GetComponent<MoveScript>();
 				mover.endpos = animationData.EndV;
 				mover.move = true;
 				mover.dotime = animationData.AnimationDotime;
@@ -175,7 +175,7 @@ public class showGetMoneyAnimation : MonoBehaviour
 			GameObject moneyOb = (GameObject)mWorkAL[0];
 			mWorkingAL.Add(moneyOb);
 			mWorkAL.RemoveAt(0);
-			MoveScript mover = (MoveScript)moneyOb.GetComponent<MoveScript>();
+			MoveScript mover = moneyOb.GetComponent<MoveScript>();
 			mover.ActionStart();
 			mPreActionTime = Time.realtimeSinceStartup;
 		}
