@@ -58,9 +58,9 @@ public class OfflineAllEye : AnimaPlay
 	// 初始化紅眼
 	private void InitRedEye()
 	{
-		mRedEyeAy = new RunPic[4];
-		MonoBehaviour[] SrcAy = BaseSystem.AddScript("Eye", 1, 4, "RunPic");
-		for(int i = 0 ; i < 4 ;i++)
+		mRedEyeAy = new RunPic[GOfflineConst.mMaxEyeCount];
+		MonoBehaviour[] SrcAy = BaseSystem.AddScript("Eye", 1, GOfflineConst.mMaxEyeCount, "RunPic");
+		for(int i = 0 ; i < GOfflineConst.mMaxEyeCount ;i++)
 		{
 			mRedEyeAy[i] = SrcAy[i] as RunPic;
 			mRedEyeAy[i].SetRunPic(mSystem.mBox.TextureBox.RedEyeAy);
@@ -362,7 +362,7 @@ public class OfflineAllEye : AnimaPlay
 	// 停止紅燈
 	public void StopRedLight()
 	{	// 將紅眼換回空白圖
-		for(int i = 0 ; i < 4 ; i++)
+		for(int i = 0 ; i < GOfflineConst.mMaxEyeCount ; i++)
 		{
 			mRedEyeAy[i].StopInPic(0);
 		}
@@ -375,7 +375,7 @@ public class OfflineAllEye : AnimaPlay
 	{	// 若目前NowLv小於等於1的話就撥放紅眼動作
 		if(mNowLv <= 1)
 		{
-			for(int i = 0 ; i < 4 ; i++)
+			for(int i = 0 ; i < GOfflineConst.mMaxEyeCount ; i++)
 			{
 				mRedEyeAy[i].mIsRun = true;	
 			}	

@@ -405,8 +405,8 @@ public class OfflineSystem : BaseSystem
     }
     private void InitCoinShow()
     {
-        mCoinShowAy = new ParticleEmitter[3];
-        for (int i = 0; i < 3; i++)
+        mCoinShowAy = new ParticleEmitter[GOfflineConst.mMaxCoinShowKind];
+        for (int i = 0; i < GOfflineConst.mMaxCoinShowKind; i++)
         {
             string index = (i + 1).ToString();
             GameObject go = Build3(mBasePath + "CoinShow/CoinShow" + index, "CoinShow" + index);

@@ -10,9 +10,9 @@ public class OfflineWhellPic : MonoBehaviour
 	// Use this for initialization
 	void Start()
 	{
-		mFruitKindAy = new byte[11];
-		mMemMeshFilterAy = new MeshFilter[11];
-		for(int i = 0 ; i < 11 ; i++)
+		mFruitKindAy = new byte[CommonConst.mMaxFruitNum];
+		mMemMeshFilterAy = new MeshFilter[CommonConst.mMaxFruitNum];
+		for(int i = 0 ; i < CommonConst.mMaxFruitNum ; i++)
 		{
 			mFruitKindAy[i] = (byte)(i + 1);
 			string Name = "SlotWheel" + mID.ToString() + (i + 1).ToString();
@@ -38,7 +38,7 @@ public class OfflineWhellPic : MonoBehaviour
 	//-------------------------------------
 	public int FindFruitWay(int Kind)
 	{
-		for(int i = 0 ; i < 11 ; i++)
+		for(int i = 0 ; i < CommonConst.mMaxFruitNum ; i++)
 		{
 			if(mFruitKindAy[i] == Kind)
 			{
@@ -50,7 +50,7 @@ public class OfflineWhellPic : MonoBehaviour
 	//-------------------------------------
 	public void ChangeColorPic(Mesh[] PicAy)
 	{
-		for(int i = 0 ; i < 11 ; i++)
+		for(int i = 0 ; i < CommonConst.mMaxFruitNum ; i++)
 		{	mMemMeshFilterAy[i].mesh = PicAy[(int)(mFruitKindAy[i]) - 1];	}
 	}
 }

@@ -46,7 +46,7 @@ public class OfflineWhellRun : MonoBehaviour {
 		//准备转弯
 		mNowWay = transform.eulerAngles;
 		//设置随机停止位置
-		mMovePos = Random.Range(0,11);
+		mMovePos = Random.Range(0,CommonConst.mMaxFruitNum);
 	}
 
 	void Update() {
@@ -98,12 +98,12 @@ public class OfflineWhellRun : MonoBehaviour {
 			//转入运行状态
 			mStatus = SlotEnum.mGroupStatus.Run;
 		}
-		mMovePos += (float)(11.0 * System.Math.Pow(mAddTimer,2) * Time.deltaTime);
+		mMovePos += (float)(CommonConst.mMaxFruitNum * System.Math.Pow(mAddTimer,2) * Time.deltaTime);
 	}
 
 	//运行状态
 	void Run() {
-		mMovePos += 11.0f * Time.deltaTime;
+		mMovePos += CommonConst.mMaxFruitNum * Time.deltaTime;
 	}
 
 	//快速停止状态
@@ -114,7 +114,7 @@ public class OfflineWhellRun : MonoBehaviour {
 			mAddTimer = mStopTimer;
 		}
 		//移动位置
-		mMovePos = mOldPos + (float)System.Math.Pow(mAddTimer,0.1f) * 11.0f;
+		mMovePos = mOldPos + (float)System.Math.Pow(mAddTimer,0.1f) * CommonConst.mMaxFruitNum;
 		//检查时间到
 		if(mAddTimer >= mStopTimer) {
 			//清空转动参数
@@ -143,7 +143,7 @@ public class OfflineWhellRun : MonoBehaviour {
 	//检查开始下沉状态
 	void CheckGoOut() {
 		//转动值
-		mTurnPos = Time.deltaTime * 10f;
+		mTurnPos = Time.deltaTime * CommonConst.mWhellTurnSpeed;
 		mAddTurnPos += mTurnPos;
 		if(mAddTurnPos >= 1f) {
 			//调整位置
@@ -163,7 +163,7 @@ public class OfflineWhellRun : MonoBehaviour {
 	//检查开始回转状态
 	void CheckGoTurn() {
 		//转动值
-		mTurnPos = Time.deltaTime * 10f;
+		mTurnPos = Time.deltaTime * CommonConst.mWhellTurnSpeed;
 		mAddTurnPos -= mTurnPos;
 		if(mAddTurnPos <= 0f) {
 			//调整位置
@@ -179,11 +179,11 @@ public class OfflineWhellRun : MonoBehaviour {
 	//转圈运算
 	void GroupRun() {
 		//方位转换
-		mNowWay.x = mMovePos * 360f / 11f + -130f;		
+		mNowWay.x = mMovePos * 360f / CommonConst.mMaxFruitNum + GOfflineConst.mWhellFixWay;		
 		transform.eulerAngles = mNowWay;
 		//检查溢出圈
-		if(mMovePos >= 11f) {
-			mMovePos -= 11f;
+		if(mMovePos >= CommonConst.mMaxFruitNum) {
+			mMovePos -= CommonConst.mMaxFruitNum;
 		}
 	}
 
@@ -208,16 +208,16 @@ public class OfflineWhellRun : MonoBehaviour {
 			return;
 		}
 		//设置停止时间
-		mStopTimer = 1f;
+		mStopTimer = CommonConst.mQuickStopTimer;
 		//记录当前位置
-		mOldPos = (int)(mMovePos / 1) % 11;
+		mOldPos = (int)(mMovePos / 1) % CommonConst.mMaxFruitNum;
 		//进入快速状态
 		mStatus = SlotEnum.mGroupStatus.QuickStop;
 		//清空计时器
 		mAddTimer = 0f;
 		//寻找图案
 		int NewPos = mPic.FindFruitWay(mStopFruitKind);
-		int DownPos = ((int)mOldPos + 7) % 11;
+		int DownPos = ((int)mOldPos + CommonConst.mWhellChangeGird) % CommonConst.mMaxFruitNum;
 		mPic.Change(NewPos,DownPos);
 	}
 
@@ -233,7 +233,7 @@ public class OfflineWhellRun : MonoBehaviour {
 		//进入等待状态
 		mStatus = SlotEnum.mGroupStatus.Stop;
 		//设置随机停止位置
-		mMovePos = Random.Range(0,11);
+		mMovePos = Random.Range(0,CommonConst.mMaxFruitNum);
 	}
 
 	//特别功能

@@ -13,6 +13,6 @@ public struct TTmpSaveMachineVisibleType {
 		mTurnInCover = false;
 		mFlashLight = false;
 		mFlashLight2 = false;
-		mLineAy = new bool[8];
+		mLineAy = new bool[CommonConst.mMaxLinkLineNum];
 	}
 }
