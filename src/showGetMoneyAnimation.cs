@@ -38,7 +38,7 @@ public class showGetMoneyAnimation : MonoBehaviour
 			moneyOb.AddComponent<MoveScript>();
 			(moneyOb.GetComponent<UIStateToggleBtn>()).SetToggleState(2);
 			moneyOb.transform.localPosition = mStartPoint;
-			moneyOb.transform.localScale = new Vector3(0.5f, 0.5f, 0.5f);
+			moneyOb.transform.localScale = new Vector3(cOBScale, cOBScale, cOBScale);
 			mEmptyWorkAL.Add(moneyOb);
 		}
 	}
@@ -57,8 +57,8 @@ public class showGetMoneyAnimation : MonoBehaviour
 			animationOb = new AnimationOb();
 			animationOb.StartV = StartV;
 			step = 1;
-			animationOb.EndV = new Vector3(Random.Range(mStartPoint.x, mStartPoint.x), mStartPoint.y + 1200f, mStartPoint.z - 200f);
-			animationOb.AnimationDotime = 3f;
+			animationOb.EndV = new Vector3(Random.Range(mStartPoint.x, mStartPoint.x), mStartPoint.y + cShowNumberMaxY, mStartPoint.z - 200f);
+			animationOb.AnimationDotime = cAnimationDotime;
 			mAnimationObAL.Add(animationOb);
 			step = 2;
 			float elapsed = Time.realtimeSinceStartup - mPreActionTime;
