@@ -507,8 +507,7 @@ public class OfflineMissionMenuFu : MonoBehaviour {
 	{
 		if(mTouchScreenFlag)
 		{
-			Event lT = Event.current;
-			if (lT.isMouse)
+			if (Event.current.isMouse)
 			{
 				close3dOB();
 			}
@@ -642,8 +641,7 @@ public class OfflineMissionMenuFu : MonoBehaviour {
         mCamera.transform.eulerAngles= SlotConst.mMenuRotation;
 		mCamera.camera.fieldOfView=40.54165f;
 		//------------back to home
-		Loading_Anim Lpp=GameObject.Find("Loading_Anim").GetComponent<Loading_Anim>();
-		Lpp.Visible=true;
+		GameObject.Find("Loading_Anim").GetComponent<Loading_Anim>().Visible=true;
 		Application.LoadLevelAsync(SceneConst.Menu);
 	}
 	

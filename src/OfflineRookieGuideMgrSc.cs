@@ -32,8 +32,7 @@ public class OfflineRookieGuideMgrSc : MonoBehaviour
 		GameData.NowPage = 16;
 	}
 	private void OnGUI() {
-		Event mTriggerObject = Event.current;
-		if(mTriggerObject.isMouse && mGoToNextPage)
+		if(Event.current.isMouse && mGoToNextPage)
 		{
 			mGoToNextPage = false;
 			if( mNowPageIndex +1 <= 4 )

@@ -129,8 +129,7 @@ public class OfflineSystem : BaseSystem
 
     private void CloseLoadPic()
     {
-        Loading_Anim temp = GameObject.Find("Loading_Anim").GetComponent<Loading_Anim>();
-        temp.Visible = false;
+        GameObject.Find("Loading_Anim").GetComponent<Loading_Anim>().Visible = false;
     }
 
     private void LoadTexture()

@@ -87,8 +87,7 @@ public class OfflineTurnInTouch : MonoBehaviour
 		if(mIsDown == false)	return;
 		mAddTimer += Time.deltaTime;
 		
-		float AddValue = mOldRotation.x + (mDownValue - mNowValue);
-		mNowRotation.x =  AddValue;
+		mNowRotation.x =  mOldRotation.x + (mDownValue - mNowValue);
 		mWhell.gameObject.transform.eulerAngles = mNowRotation;
 	}
 	//--------------------------------

@@ -11,13 +11,9 @@ public class Video : MonoBehaviour
             iPhoneUtils.PlayMovie("logo0801.mp4", Color.black, iPhoneMovieControlMode.CancelOnTouch);
         }
 
-        Loading_Anim aLoad = GameObject.Find("Loading_Anim").GetComponent<Loading_Anim>();
+        GameObject.Find("Loading_Anim").GetComponent<Loading_Anim>().Visible = true;
 
-        aLoad.Visible = true;
-
-        AsyncOperation async = Application.LoadLevelAsync(SceneConst.Menu);
-
-        yield return async;
+        yield return Application.LoadLevelAsync(SceneConst.Menu);
 	}
 	
 	// Update is called once per frame
