@@ -174,23 +174,23 @@ public class OfflineSystem : BaseSystem
     {
         string temppath = "SoundData/";
         //遊戲要用到的音效
-        int mLv = cSoundIDAy.Length;
-        mBox.SoundBox.mSoundAy = new AudioClip[mLv];
-        for (int i = 0; i < mLv; i++)
+        int Count = cSoundIDAy.Length;
+        mBox.SoundBox.mSoundAy = new AudioClip[Count];
+        for (int i = 0; i < Count; i++)
         {
             LoadSound(ref mBox.SoundBox.mSoundAy[i], temppath + cSoundIDAy[i].ToString("000"));
         }
         //遊戲要用到的背景音樂
-        mLv = cBackIDAy.Length;
-        mBox.SoundBox.mBackAy = new AudioClip[mLv];
-        for (int i = 0; i < mLv; i++)
+        Count = cBackIDAy.Length;
+        mBox.SoundBox.mBackAy = new AudioClip[Count];
+        for (int i = 0; i < Count; i++)
         {
             LoadSound(ref mBox.SoundBox.mBackAy[i], temppath + cBackIDAy[i].ToString("bg0"));
         }
         //遊戲要用到的語音
-        mLv = cTalkIDAy.Length;
-        mBox.SoundBox.mTalkAy = new AudioClip[mLv];
-        for (int i = 0; i < mLv; i++)
+        Count = cTalkIDAy.Length;
+        mBox.SoundBox.mTalkAy = new AudioClip[Count];
+        for (int i = 0; i < Count; i++)
         {
             LoadSound(ref mBox.SoundBox.mTalkAy[i], temppath + cTalkIDAy[i].ToString("Fruit2_STG_0"));
         }
@@ -332,9 +332,9 @@ public class OfflineSystem : BaseSystem
         mSingleFire = new SingleFire();
         GameObject gobj = Build3(mBasePath + "Single Fire", "SingleFire");
         gobj.transform.position = OfflineObjInSet.SingleFirePoint;
-        int mLv = gobj.transform.GetChildCount();
-        mSingleFire.mFireAy = new ParticlePlay[mLv];
-        for (int i = 0; i < mLv; i++)
+        int Count = gobj.transform.GetChildCount();
+        mSingleFire.mFireAy = new ParticlePlay[Count];
+        for (int i = 0; i < Count; i++)
         {
             mSingleFire.mFireAy[i] = gobj.transform.GetChild(i).gameObject.AddComponent<ParticlePlay>();
             if (GSystemData.sIsLowFire)
@@ -365,9 +365,9 @@ public class OfflineSystem : BaseSystem
     private void InitBom()
     {
         GameObject[] gobjAy = LoadPrefabAy(mBasePath + "FireWork");
-        int mLv = gobjAy.Length;
-        mBomAy = new ParticlePlay[mLv];
-        for (int i = 0; i < mLv; i++)
+        int Count = gobjAy.Length;
+        mBomAy = new ParticlePlay[Count];
+        for (int i = 0; i < Count; i++)
         {
             mBomAy[i] = Build3(gobjAy[i], "Bom", "ParticlePlay") as ParticlePlay;
             mBomAy[i].transform.position = OfflineObjInSet.BomIn;
@@ -382,9 +382,9 @@ public class OfflineSystem : BaseSystem
     private void InitTurnBar()
     {
         GameObject[] mGobjAy = LoadPrefabAy(mBasePath + "SlotBar");
-        int mLv = mGobjAy.Length;
-        mTurnBarAy = new OfflineBar[mLv];
-        for (int i = 0; i < mLv; i++)
+        int Count = mGobjAy.Length;
+        mTurnBarAy = new OfflineBar[Count];
+        for (int i = 0; i < Count; i++)
         {
             mTurnBarAy[i] = Build3(mGobjAy[i], "TurnBar", i + 1, "OfflineBar") as OfflineBar;
             mTurnBarAy[i].mSystem = this;
@@ -512,11 +512,11 @@ public class OfflineSystem : BaseSystem
         {
             mFPSLv -= 1;
             mIsCheckFPS = false;
-            int mLv = mSingleFire.mFireAy.Length;
+            int Count = mSingleFire.mFireAy.Length;
             switch (mFPSLv)
             {
                 case 1:
-                    for (int i = 0; i < mLv; i++)
+                    for (int i = 0; i < Count; i++)
                     {
                         mSingleFire.mFireAy[i].particleEmitter.minEmission = 10;
                         mSingleFire.mFireAy[i].particleEmitter.maxEmission = 10;
@@ -525,7 +525,7 @@ public class OfflineSystem : BaseSystem
                     mBodyFire.particleEmitter.maxEmission = 8;
                     break;
                 case 2:
-                    for (int i = 0; i < mLv; i++)
+                    for (int i = 0; i < Count; i++)
                     {
                         mSingleFire.mFireAy[i].particleEmitter.minEmission = 10;
                         mSingleFire.mFireAy[i].particleEmitter.maxEmission = 10;
@@ -534,7 +534,7 @@ public class OfflineSystem : BaseSystem
                     mBodyFire.particleEmitter.maxEmission = 8;
                     break;
                 case 3:
-                    for (int i = 0; i < mLv; i++)
+                    for (int i = 0; i < Count; i++)
                     {
                         mSingleFire.mFireAy[i].particleEmitter.minEmission = 20;
                         mSingleFire.mFireAy[i].particleEmitter.maxEmission = 20;
