@@ -545,7 +545,7 @@ public class OfflineMissionMenuFu : MonoBehaviour {
 	//-------------
 	public void CloseMissionContent()
 	{
-		if(GameData.NowPage==6 || GameData.NowPage==8 || GameData.NowPage==9)
+		if(GameData.NowPage==eMenu.StoreMenuPage1 || GameData.NowPage==eMenu.StoreMenuPage2 || GameData.NowPage==eMenu.StoreMenuPage3)
 		{
 			Slot_menu_buyBack();
 			return;
@@ -1084,10 +1084,10 @@ public class OfflineMissionMenuFu : MonoBehaviour {
 		GameDataEventManger.GmoneyChange-=mStore.ShowMoney;
 		switch(GameData.NowPage)
 		{
-			case 6://積存狀態 回積存 from 退回ID
+			case eMenu.StoreMenuPage1://積存狀態 回積存 from 退回ID
 				mMissionUIMgr.Dismiss();//---黑隔絕
 				mUIPanel .Dismiss();
-				GameData.NowPage=0;
+				GameData.NowPage=eMenu.Page0;
 				mGameObjectAy[12].transform.localPosition=new Vector3(3279.322f, 951.599f, 521.3246f);
 				mGameObjectAy[13].transform.localPosition=new Vector3(2708.223f, 963.6939f, 379.7279f);
 				if(GSystemData.sAdMoneyMode==true)
@@ -1096,7 +1096,7 @@ public class OfflineMissionMenuFu : MonoBehaviour {
 				}
                 BeforeLeaveStore();
 				break;
-			case 8://had Bought
+			case eMenu.StoreMenuPage2://had Bought
 				if(GSystemData.sAdMoneyMode==false)
 				{
 					mUIPanel.BringIn(0);
@@ -1107,10 +1107,10 @@ public class OfflineMissionMenuFu : MonoBehaviour {
 					mUIPanel.BringIn(3);
 					mStore.initBuyPage_4();
 				}
-				GameData.NowPage=6;
+				GameData.NowPage=eMenu.StoreMenuPage1;
 				GameData.sGoBackFlag=true;
 				break;	
-			case 9://laft has bought
+			case eMenu.StoreMenuPage3://laft has bought
 				if(GSystemData.sAdMoneyMode==false)
 				{
 					mUIPanel.BringIn(0);
@@ -1121,7 +1121,7 @@ public class OfflineMissionMenuFu : MonoBehaviour {
 					mUIPanel.BringIn(3);
 					mStore.initBuyPage_4();
 				}
-				GameData.NowPage=6;
+				GameData.NowPage=eMenu.StoreMenuPage1;
 				//--------
 				break;	
 		}

@@ -29,7 +29,7 @@ public class OfflineRookieGuideMgrSc : MonoBehaviour
 		if(mGameObject != null){
 			GameObjectActive.SetActive(mGameObject , false);
 		}	
-		GameData.NowPage = 16;
+		GameData.NowPage = eMenu.RookieGuide;
 	}
 	private void OnGUI() {
 		if(Event.current.isMouse && mGoToNextPage)

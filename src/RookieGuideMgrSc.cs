@@ -28,7 +28,7 @@ public class RookieGuideMgrSc : MonoBehaviour
     {
         mRookieGuide_UIPanelMgr.BringIn(1);
         mNowPageIndex = 1;
-        GameData.NowPage = 16;
+        GameData.NowPage = eMenu.RookieGuide;
     }
     void Up()
     {
